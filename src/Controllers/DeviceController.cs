@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+using ShopOnline.Models.DAL;
+using ShopOnline.Models;
+using ShopOnline.Models.Utils;
+namespace ShopOnline.Controllers
+{
+    public class DeviceController:Controller
+    {
+        private DAL_Device DeviceRepository;
+        private ShopOnlineDBDataContext db;
+        private static int Devicecurent = 0;
+        public int devicecurent
+        {
+            get { return DeviceController.Devicecurent; }
+            set { DeviceController.Devicecurent = value; }
+        }
+        public DeviceController()
+        {
+            DeviceRepository = new DAL_Device();
+            db = new ShopOnlineDBDataContext();
+        }
+        public ActionResult AdminListDevice()
+        {
+            List<Device> list = DeviceRepository.getListDevice();
+            return View(list);
+        }
+        public ActionResult Details(int id)
+        {
+            Device model = DeviceRepository.getDeviceById(id);
+            return View(model);
+        }
+        public ActionResult Create()
+        {
+            return View();
+        } 
+        [HttpPost]
+        public ActionResult Create(FormCollection collection)
+        {
+            try
+            {
+                Device model = new Device();
+                model.Description = collection["description"];
+                model.DeviceName = collection["DeviceName"];
+                string priority = collection["Priority"];
+                try
+                {
+                    model.Priority = int.Parse(priority.Trim());
+                }
+                catch (Exception ex) {
+                    model.Priority = 1;
+                }
+                string show = collection["show"];
+                if (show == "false")
+                {
+                    model.Show = false;
+                }
+                else
+                {
+                    model.Show = true;
+                }
+
+                Uploader up = new Uploader();
+                up.UploadPath = Server.MapPath("~/Content/DeviceImages");
+                up.IsLowerName = false;
+                up.IsEncryptName = false;
+                up.IsOverwrite = false;
+                up.Prefix = "";
+                up.Suffix = "";
+                up.AllowedExtensions.Add(".jpg");
+                up.AllowedExtensions.Add(".jpeg");
+                up.AllowedExtensions.Add(".gif");
+                up.AllowedExtensions.Add(".png");
+                bool u = up.DoUpload("MyFile");
+                model.Image = up.PostedFile.FileName;
+                db.Devices_add(model.DeviceName, model.Description, model.Image, model.Priority, model.Show);
+                return RedirectToAction("AdminListDevice");
+            }
+            catch
+            {
+                return View();
+            }
+        }
+        public ActionResult Edit(int id)
+        {
+            Device model = DeviceRepository.getDeviceById(id);
+            return View(model);
+        }
+        [HttpPost]
+        public ActionResult Edit(int id, FormCollection collection)
+        {
+            try
+            {
+                Device model = DeviceRepository.getDeviceById(id);
+                model.Description = collection["description"];
+                model.DeviceName = collection["DeviceName"];
+                string priority = collection["Priority"];
+                try
+                {
+                    model.Priority = int.Parse(priority.Trim());
+                }
+                catch (Exception ex)
+                {
+                    model.Priority = 1;
+                }
+                string show = collection["show"];
+                if (show == "false")
+                {
+                    model.Show = false;
+                }
+                else
+                {
+                    model.Show = true;
+                }
+
+                db.Devices_update(model.Id, model.DeviceName, model.Description, model.Image, model.Priority, model.Show);
+                return RedirectToAction("AdminListDevice");
+            }
+            catch
+            {
+                Device model = DeviceRepository.getDeviceById(id);
+                return View(model);
+            }
+        }
+        public ActionResult Delete(int id)
+        {
+            Device model = DeviceRepository.getDeviceById(id);
+            return View(model);
+        }
+        [HttpPost]
+        public ActionResult Delete(int id, FormCollection collection)
+        {
+            try
+            {
+                Device Device = DeviceRepository.getDeviceById(id);
+
+                db.Devices_delete(Device.Id);
+                return RedirectToAction("AdminListDevice");
+            }
+            catch
+            {
+                Device model = DeviceRepository.getDeviceById(id);
+                return View(model);
+            }
+        }
+        public ActionResult EditImage(int id)
+        {
+            try
+            {
+                devicecurent = id;
+                Device Model = DeviceRepository.getDeviceById(id);
+                return View(Model);
+            }
+            catch (Exception ex)
+            {
+                return RedirectToAction("AdminListDevice");
+            }
+        }
+        [HttpPost]
+        public ActionResult EditImages()
+        {
+            try
+            {
+                Device model = DeviceRepository.getDeviceById(Devicecurent);
+                Uploader up = new Uploader();
+                up.UploadPath = Server.MapPath("~/Content/DeviceImages");
+                up.IsLowerName = false;
+                up.IsEncryptName = false;
+                up.IsOverwrite = false;
+                up.Prefix = "";
+                up.Suffix = "";
+                up.AllowedExtensions.Add(".jpg");
+                up.AllowedExtensions.Add(".jpeg");
+                up.AllowedExtensions.Add(".gif");
+                up.AllowedExtensions.Add(".png");
+                bool u = up.DoUpload("MyFile");
+
+                string filename = up.PostedFile.FileName;
+                db.Devices_update(model.Id, model.DeviceName, model.Description, filename, model.Priority, model.Show);
+                return RedirectToAction("Edit", new { id = DeviceController.Devicecurent});
+            }
+            catch(Exception ex)
+            {
+                return RedirectToAction("EditImage", new { id = DeviceController.Devicecurent });
+            }
+        }
+        public ActionResult ListDevice()
+        {
+            List<Device> list = DeviceRepository.getListDevice();
+            ViewData["listDevice"] = list;
+            return View();
+        }
+    }
+}
