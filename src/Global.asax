@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="ShopOnline.MvcApplication" Language="C#" %>
