@@ -244,7 +244,7 @@ namespace ShopOnline.Controllers
         {
             int count1 = (n == null) ? 0 : (int)n;
             int cateId2 = (cateId == null) ? (int)ProductRepository.getCatelogyIdDefaut() : (int)cateId;
-            List<Product> list = ProductRepository.get6Product(count1, 6, cateId2);
+            List<Product> list = ProductRepository.get6Product(6, count1, cateId2);
             int count = ProductRepository.getListProduct().Count();
             ViewData["count"] = count;
             ViewData["cateId"] = cateId2;
