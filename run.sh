@@ -12,13 +12,9 @@ mkdir -p "$RUN"
 
 install() {
   local need=()
-  command -v mono >/dev/null || need+=(mono-complete)
-  command -v fastcgi-mono-server4 >/dev/null || need+=(mono-fastcgi-server4)
-  [ -f /usr/lib/mono/gac/System.Web.Mvc/3.0.0.0__31bf3856ad364e35/System.Web.Mvc.dll ] || need+=(libmono-system-web-mvc3.0-cil)
-  command -v nginx >/dev/null || need+=(nginx)
-  command -v pg_ctlcluster >/dev/null || need+=(postgresql)
-  command -v sqlite3 >/dev/null || need+=(sqlite3)
-  ls /usr/lib/libgdiplus.so* /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
+  for p in mono-complete mono-fastcgi-server4 libmono-system-web-mvc3.0-cil nginx postgresql sqlite3 libgdiplus; do
+    dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
+  done
   if [ ${#need[@]} -gt 0 ]; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}"
@@ -42,7 +38,7 @@ build() {
 
 database() {
   local v; v=$(ls /etc/postgresql | sort -n | tail -1)
-  pg_ctlcluster "$v" main start 2>/dev/null || true
+  pg_ctlcluster "$v" main status >/dev/null 2>&1 || pg_ctlcluster "$v" main start
   wait_port 5432
   local psql="su postgres -c"
   $psql "psql -qtAc \"SELECT 1 FROM pg_roles WHERE rolname='shoponline'\"" | grep -q 1 ||
@@ -50,8 +46,9 @@ database() {
   if [ "$mode" = test ]; then
     $psql "psql -qc 'DROP DATABASE IF EXISTS \"ShopOnlineDB\" WITH (FORCE)'"
   fi
-  if ! $psql "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname='ShopOnlineDB'\"" | grep -q 1; then
+  $psql "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname='ShopOnlineDB'\"" | grep -q 1 ||
     $psql "psql -qc 'CREATE DATABASE \"ShopOnlineDB\" OWNER shoponline'"
+  if ! $psql "psql -d ShopOnlineDB -qtAc \"SELECT 1 FROM pg_namespace WHERE nspname='dbo'\"" | grep -q 1; then
     PGPASSWORD=shoponline PGOPTIONS='-c client_min_messages=warning' psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U shoponline -d ShopOnlineDB -f src/App_Data/ShopOnlineDB.sql
   fi
   [ "$mode" = test ] && rm -f src/App_Data/aspnetdb.sqlite
@@ -85,7 +82,7 @@ http {
   }
 }
 CONF
-  nginx -c "$RUN/nginx.conf"
+  nginx -c "$RUN/nginx.conf" 2>/dev/null
   wait_port 8080
   # the first request compiles the site
   curl -s -o /dev/null --max-time 300 http://127.0.0.1:8080/ || true
@@ -93,6 +90,7 @@ CONF
 
 stop_services() {
   [ -f "$RUN/nginx.pid" ] && nginx -c "$RUN/nginx.conf" -s stop 2>/dev/null || true
+  rm -f "$RUN/nginx.pid"
   for p in fastcgi sqlserver; do
     [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true
     rm -f "$RUN/$p.pid"

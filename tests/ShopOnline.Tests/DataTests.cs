@@ -64,7 +64,7 @@ namespace ShopOnline.Tests
             Assert.DoesNotContain(page, p => p.show != true);
             Assert.Equal(page.Skip(1).First().pressId, presses.get6PressPaging(1, 6).First().pressId);
 
-            Assert.Equal(1, presses.DeletePress(first));
+            Assert.Equal(1, new DAL_Press().DeletePress(first));
             Assert.Null(new DAL_Press().getPressById(first.pressId));
         }
 
