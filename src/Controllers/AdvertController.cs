@@ -84,7 +84,7 @@ namespace ShopOnline.Controllers
                     catelogy.Show = true;
                 }
                 Uploader upload1 = new Uploader();
-                upload1.UploadPath = Server.MapPath(@"~\Content\AdvertImages");
+                upload1.UploadPath = Server.MapPath("~/Content/AdvertImages");
                 upload1.IsLowerName = false;
                 upload1.IsEncryptName = false;
                 upload1.IsOverwrite = false;
@@ -214,7 +214,7 @@ namespace ShopOnline.Controllers
                 Advert catelogy = AdvertRepository.getAdvertById(Advertcurent);
 
                 Uploader upload1 = new Uploader();
-                upload1.UploadPath = Server.MapPath(@"~\Content\AdvertImages");
+                upload1.UploadPath = Server.MapPath("~/Content/AdvertImages");
                 upload1.IsLowerName = false;
                 upload1.IsEncryptName = false;
                 upload1.IsOverwrite = false;

@@ -70,7 +70,7 @@ namespace ShopOnline.Controllers
                     att.show = true;
                 }
                 Uploader u = new Uploader();
-                u.UploadPath = Server.MapPath("~\\Content\\UploadFiles");
+                u.UploadPath = Server.MapPath("~/Content/UploadFiles");
                 u.IsLowerName = false;
                 u.IsEncryptName = false;
                 u.IsOverwrite = false;
@@ -178,7 +178,7 @@ namespace ShopOnline.Controllers
             {
                 AttachFile att = AttachRepository.getAttachFileById(attachCurent);
                 Uploader u = new Uploader();
-                u.UploadPath = Server.MapPath("~\\Content\\UploadFiles");
+                u.UploadPath = Server.MapPath("~/Content/UploadFiles");
                 u.IsLowerName = false;
                 u.IsEncryptName = false;
                 u.IsOverwrite = false;

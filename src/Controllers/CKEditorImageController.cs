@@ -22,8 +22,8 @@ namespace ShopOnline.Controllers
 
             if (di.Exists)
             {
-                var extensions = new List<string>{"*.jpeg", "*.jpg", "*.pjpeg", "*.pjpg", "*.gif"};
-                var files = extensions.SelectMany(ext => di.GetFiles(ext)).Select(file => file.Name).ToList();
+                var extensions = new List<string>{"*.jpeg", "*.jpg", "*.pjpeg", "*.pjpg", "*.gif", "*.png"};
+                var files = di.GetFiles().Where(file => extensions.Contains("*" + file.Extension.ToLowerInvariant())).Select(file => file.Name).ToList();
 
                 var thumb = new DirectoryInfo(Server.MapPath(folderThumbsPath));
                 var thumbs = new List<string>();

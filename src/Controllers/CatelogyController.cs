@@ -97,7 +97,7 @@ namespace ShopOnline.Controllers
                 catelogy.url = form["url"];
 
                 Uploader upload1 = new Uploader();
-                upload1.UploadPath = Server.MapPath(@"~\Content\CatelogyImages");
+                upload1.UploadPath = Server.MapPath("~/Content/CatelogyImages");
                 upload1.IsLowerName = false;
                 upload1.IsEncryptName = false;
                 upload1.IsOverwrite = false;
@@ -275,7 +275,7 @@ namespace ShopOnline.Controllers
                 Catelogy catelogy = CatelogyRepositpry.getCatelogyById(CatelogyIdCurent);
 
                 Uploader upload1 = new Uploader();
-                upload1.UploadPath = Server.MapPath(@"~\Content\CatelogyImages");
+                upload1.UploadPath = Server.MapPath("~/Content/CatelogyImages");
                 upload1.IsLowerName = false;
                 upload1.IsEncryptName = false;
                 upload1.IsOverwrite = false;

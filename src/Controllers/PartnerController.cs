@@ -75,7 +75,7 @@ namespace ShopOnline.Controllers
                     p.Show = true;
                 }
                 Uploader up1 = new Uploader();
-                up1.UploadPath = Server.MapPath(@"~\Content\PartnerImages");
+                up1.UploadPath = Server.MapPath("~/Content/PartnerImages");
                 up1.IsLowerName = false;
                 up1.IsEncryptName = false;
                 up1.IsOverwrite = false;
@@ -196,7 +196,7 @@ namespace ShopOnline.Controllers
             {
                 Partner p = PanerRepository.getPartnerById(partnercurent);
                 Uploader up1 = new Uploader();
-                up1.UploadPath = Server.MapPath(@"~\Content\PartnerImages");
+                up1.UploadPath = Server.MapPath("~/Content/PartnerImages");
                 up1.IsLowerName = false;
                 up1.IsEncryptName = false;
                 up1.IsOverwrite = false;

@@ -65,7 +65,7 @@ namespace ShopOnline.Controllers
                 else model.show = true;
                 ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
-                uploader.UploadPath = Server.MapPath(@"~\Content\UploadImages");
+                uploader.UploadPath = Server.MapPath("~/Content/UploadImages");
 
                 uploader.IsLowerName = false;
                 uploader.IsEncryptName = false;
@@ -178,7 +178,7 @@ namespace ShopOnline.Controllers
                 Picture picture = pictureRepository.getPictureById(picturecurent);
                 ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
-                uploader.UploadPath = Server.MapPath(@"~\Content\UploadImages");
+                uploader.UploadPath = Server.MapPath("~/Content/UploadImages");
 
                 uploader.IsLowerName = false;
                 uploader.IsEncryptName = false;

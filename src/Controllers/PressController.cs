@@ -74,7 +74,7 @@ namespace ShopOnline.Controllers
                 string catId = collection["catelogyId"];
                 db = new ShopOnlineDBDataContext();
                 Uploader upload = new Uploader();
-                upload.UploadPath = Server.MapPath("~\\Content\\PressImages");
+                upload.UploadPath = Server.MapPath("~/Content/PressImages");
                 upload.IsLowerName = false;
                 upload.IsEncryptName = false;
                 upload.IsOverwrite = false;
@@ -269,7 +269,7 @@ namespace ShopOnline.Controllers
             {
                 Press p = pressRepository.getPressById(presscurent);
                 Uploader upload = new Uploader();
-                upload.UploadPath = Server.MapPath("~\\Content\\PressImages");
+                upload.UploadPath = Server.MapPath("~/Content/PressImages");
                 upload.IsLowerName = false;
                 upload.IsEncryptName = false;
                 upload.IsOverwrite = false;

@@ -58,7 +58,7 @@ namespace ShopOnline.Controllers
                else pro.show = true;
                ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
-                uploader.UploadPath = Server.MapPath(@"~\Content\Logo");
+                uploader.UploadPath = Server.MapPath("~/Content/Logo");
 
                 uploader.IsLowerName = false;
                 uploader.IsEncryptName = false;
@@ -166,7 +166,7 @@ namespace ShopOnline.Controllers
                 ProductCatelogy pc = ProductCatelogyRepository.getProductCatelogyById(productCatelogycurent);
                 ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
-                uploader.UploadPath = Server.MapPath(@"~\Content\Logo");
+                uploader.UploadPath = Server.MapPath("~/Content/Logo");
 
                 uploader.IsLowerName = false;
                 uploader.IsEncryptName = false;

@@ -90,7 +90,7 @@ namespace ShopOnline.Controllers
                 pro.unitsOnOrder = 0;
 
                 Uploader up = new Uploader();
-                up.UploadPath = Server.MapPath("~\\Content\\Products");
+                up.UploadPath = Server.MapPath("~/Content/Products");
                 up.IsLowerName = false;
                 up.IsEncryptName = false;
                 up.IsOverwrite = false;
@@ -218,7 +218,7 @@ namespace ShopOnline.Controllers
             {
                 Product pro = ProductRepository.getProductById(productcurent);
                 Uploader up = new Uploader();
-                up.UploadPath = Server.MapPath("~\\Content\\Products");
+                up.UploadPath = Server.MapPath("~/Content/Products");
                 up.IsLowerName = false;
                 up.IsEncryptName = false;
                 up.IsOverwrite = false;

@@ -74,7 +74,7 @@ namespace ShopOnline.Controllers
                     p.Show = true;
                 }
                 Uploader up1 = new Uploader();
-                up1.UploadPath = Server.MapPath(@"~\Content\WorksImages");
+                up1.UploadPath = Server.MapPath("~/Content/WorksImages");
                 up1.IsLowerName = false;
                 up1.IsEncryptName = false;
                 up1.IsOverwrite = false;
@@ -195,7 +195,7 @@ namespace ShopOnline.Controllers
             {
                 Work p = WorksRepository.getWorkById(workcurent);
                 Uploader up1 = new Uploader();
-                up1.UploadPath = Server.MapPath(@"~\Content\WorksImages");
+                up1.UploadPath = Server.MapPath("~/Content/WorksImages");
                 up1.IsLowerName = false;
                 up1.IsEncryptName = false;
                 up1.IsOverwrite = false;

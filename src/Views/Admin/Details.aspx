@@ -1,0 +1,5 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Details</h2>
+<p><%= Html.ActionLink("Back to administration", "Index") %></p>
+</asp:Content>

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Advert>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Create advert</h2>
+<% using (Html.BeginForm("Create", "Advert", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
+<p>Name: <%= Html.TextBox("AdvertName") %></p>
+<p>Description: <%= Html.TextArea("description") %></p>
+<p>Link: <%= Html.TextBox("url") %></p>
+<p>Priority: <%= Html.TextBox("Priority") %></p>
+<p>Show: <%= Html.CheckBox("show", true) %></p>
+<p>Image: <input type="file" name="MyFile" /></p>
+<p><input type="submit" value="Create" /></p>
+<% } %>
+<p><%= Html.ActionLink("Back to list", "AdminListAdvert") %></p>
+</asp:Content>

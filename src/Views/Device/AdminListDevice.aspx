@@ -1,0 +1,12 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<System.Collections.Generic.IEnumerable<ShopOnline.Models.Device>>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Devices</h2>
+<p><%= Html.ActionLink("Create", "Create") %></p>
+<table>
+<tr><th>Name</th><th>Image</th><th>Priority</th><th>Show</th><th></th></tr>
+<% foreach (var item in Model) { %>
+<tr><td><%: item.DeviceName %></td><td><img src="/Content/DeviceImages/<%: item.Image %>" height="40" /></td><td><%: item.Priority %></td><td><%: item.Show %></td>
+<td><%= Html.ActionLink("Details", "Details", new { id = item.Id }) %> <%= Html.ActionLink("Edit", "Edit", new { id = item.Id }) %> <%= Html.ActionLink("EditImage", "EditImage", new { id = item.Id }) %> <%= Html.ActionLink("Delete", "Delete", new { id = item.Id }) %></td></tr>
+<% } %>
+</table>
+</asp:Content>

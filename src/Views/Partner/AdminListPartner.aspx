@@ -1,0 +1,12 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<System.Collections.Generic.IEnumerable<ShopOnline.Models.Partner>>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Partners</h2>
+<p><%= Html.ActionLink("Create", "Create") %></p>
+<table>
+<tr><th>Name</th><th>Image</th><th>Link</th><th>Priority</th><th>Show</th><th></th></tr>
+<% foreach (var item in Model) { %>
+<tr><td><%: item.PartnerName %></td><td><img src="/Content/PartnerImages/<%: item.Image %>" height="40" /></td><td><%: item.Link %></td><td><%: item.Priority %></td><td><%: item.Show %></td>
+<td><%= Html.ActionLink("Details", "Details", new { id = item.Id }) %> <%= Html.ActionLink("Edit", "Edit", new { id = item.Id }) %> <%= Html.ActionLink("EditImage", "EditImage", new { id = item.Id }) %> <%= Html.ActionLink("Delete", "Delete", new { id = item.Id }) %></td></tr>
+<% } %>
+</table>
+</asp:Content>

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Press>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Create press</h2>
+<% using (Html.BeginForm("Create", "Press", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
+<p>Title: <%= Html.TextBox("title") %></p>
+<p>Description: <%= Html.TextArea("description") %></p>
+<p>Body: <%= Html.TextArea("body") %></p>
+<p>Priority: <%= Html.TextBox("piority") %></p>
+<p>Category: <%= Html.DropDownList("catelogyId", new SelectList((System.Collections.IEnumerable)ViewData["listCatelogy"] ?? new object[0], "catelogyId", "catelogyName", ViewData.Eval("catelogyId"))) %></p>
+<p>Image: <input type="file" name="MyFile" /></p>
+<p><input type="submit" value="Create" /></p>
+<% } %>
+<p><%= Html.ActionLink("Back to list", "AdminListPress") %></p>
+</asp:Content>

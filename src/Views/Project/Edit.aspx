@@ -1,0 +1,22 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Project>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>Edit project</h2>
+<% using (Html.BeginForm()) { %>
+<p>Name: <%= Html.TextBox("ProjectName") %></p>
+<p>Description: <%= Html.TextArea("Description") %></p>
+<p>Body: <%= Html.TextArea("Body") %></p>
+<p>Invest value: <%= Html.TextBox("InvestValue") %></p>
+<p>Invest value of sponsor: <%= Html.TextBox("InvesrValueSponsor") %></p>
+<p>Start year: <%= Html.TextBox("DateStart") %></p>
+<p>End year: <%= Html.TextBox("DateEnd") %></p>
+<p>Sponsor: <%= Html.TextBox("Sponsor") %></p>
+<p>Country: <%= Html.TextBox("Country") %></p>
+<p>Note: <%= Html.TextArea("Note") %></p>
+<p>Priority: <%= Html.TextBox("piority", ViewData.Eval("Priority")) %></p>
+<p>Category: <%= Html.DropDownList("catelogyId", new SelectList((System.Collections.IEnumerable)ViewData["listCatelogy"] ?? new object[0], "Id", "ProjectCatelogyName", ViewData.Eval("ProjectCatelogy"))) %></p>
+<p>Show: <%= Html.CheckBox("show") %></p>
+<p>Image: <%: ViewData.Eval("Image") %> <%= Html.ActionLink("Change image", "EditImage", new { id = ViewData.Eval("Id") }) %></p>
+<p><input type="submit" value="Save" /></p>
+<% } %>
+<p><%= Html.ActionLink("Back to list", "AdminListProject") %></p>
+</asp:Content>

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <h2><%: ViewData["projectcate"] %></h2>
+    <% foreach (Project p in (List<Project>)ViewData["listProjectByCate"]) { %>
+        <h3><%: p.ProjectName %></h3>
+        <p><%: p.Description %></p>
+        <div><%: p.Body %></div>
+        <p><%: p.Sponsor %> - <%: p.Country %> - <%: p.DateStart %> - <%: p.DateEnd %> - <%: p.InvestValue %> - <%: p.InvesrValueSponsor %> - <%: p.Note %></p>
+    <% } %>
+</asp:Content>

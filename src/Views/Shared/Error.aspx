@@ -1,0 +1,12 @@
+<%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage<System.Web.Mvc.HandleErrorInfo>" %>
+<!DOCTYPE html>
+<html>
+<head><title>Error</title></head>
+<body>
+    <h2>Sorry, an error occurred while processing your request.</h2>
+    <% if (Model != null) { %>
+        <p><%: Model.ControllerName %>/<%: Model.ActionName %></p>
+    <% } %>
+    <p><a href="<%= Url.Content("~/") %>">Home</a></p>
+</body>
+</html>
