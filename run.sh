@@ -9,6 +9,7 @@ mode=${1:-}
 [ "$mode" = test ] || [ "$mode" = start ] || { echo "usage: ./run.sh test|start" >&2; exit 2; }
 export MONO_IOMAP=all
 mkdir -p "$RUN"
+PG_STARTED=
 
 install() {
   local need=()
@@ -38,7 +39,10 @@ build() {
 
 database() {
   local v; v=$(ls /etc/postgresql | sort -n | tail -1)
-  pg_ctlcluster "$v" main status >/dev/null 2>&1 || pg_ctlcluster "$v" main start
+  if ! pg_ctlcluster "$v" main status >/dev/null 2>&1; then
+    pg_ctlcluster "$v" main start
+    PG_STARTED=$v
+  fi
   wait_port 5432
   local psql="su postgres -c"
   $psql "psql -qtAc \"SELECT 1 FROM pg_roles WHERE rolname='shoponline'\"" | grep -q 1 ||
@@ -106,5 +110,5 @@ if [ "$mode" = start ]; then
   echo "ShopOnline is running at http://127.0.0.1:8080/"
   exit 0
 fi
-trap stop_services EXIT
+trap 'stop_services; [ -z "${PG_STARTED:-}" ] || pg_ctlcluster "$PG_STARTED" main stop' EXIT
 dotnet test --no-build tests/ShopOnline.Tests/ShopOnline.Tests.csproj

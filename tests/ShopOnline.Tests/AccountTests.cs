@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using Xunit;
@@ -7,49 +6,35 @@ namespace ShopOnline.Tests
 {
     public class AccountTests
     {
-        static Dictionary<string, string> Form(params string[] pairs)
-        {
-            Dictionary<string, string> form = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2)
-                form[pairs[i]] = pairs[i + 1];
-            return form;
-        }
-
-        static string Location(HttpResponseMessage response)
-        {
-            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
-            return response.Headers.Location.OriginalString;
-        }
-
         [Fact]
         public void RegisterSignsInThenLogOffLogOnAndChangePassword()
         {
             Site site = new Site();
             string user = Site.Unique("user");
-            Assert.Equal("/", Location(site.Post("/Account/Register", Form("UserName", user, "Email", user + "@example.com", "Password", "secret1", "ConfirmPassword", "secret1"))));
+            Assert.Equal("/", Site.Location(site.Post("/Account/Register", Site.Form("UserName", user, "Email", user + "@example.com", "Password", "secret1", "ConfirmPassword", "secret1"))));
             site.Get("/Admin/Index");
             Assert.Contains("/Account/LogOff", site.Get("/Home/About"));
 
-            Assert.Equal("/", Location(site.Send(HttpMethod.Get, "/Account/LogOff", null)));
-            Assert.Contains("/Account/LogOn", Location(site.Send(HttpMethod.Get, "/Admin/Index", null)));
+            Assert.Equal("/", Site.Location(site.Send(HttpMethod.Get, "/Account/LogOff", null)));
+            Assert.Contains("/Account/LogOn", Site.Location(site.Send(HttpMethod.Get, "/Admin/Index", null)));
 
-            string wrong = site.Post("/Account/LogOn", Form("UserName", user, "Password", "wrong12")).Content.ReadAsStringAsync().Result;
+            string wrong = site.Post("/Account/LogOn", Site.Form("UserName", user, "Password", "wrong12")).Content.ReadAsStringAsync().Result;
             Assert.Contains("The user name or password provided is incorrect.", wrong);
-            Assert.Equal("/Admin", Location(site.Post("/Account/LogOn", Form("UserName", user, "Password", "secret1"))));
+            Assert.Equal("/Admin", Site.Location(site.Post("/Account/LogOn", Site.Form("UserName", user, "Password", "secret1"))));
             site.Get("/Admin/Index");
 
-            Assert.Equal("/Account/ChangePasswordSuccess", Location(site.Post("/Account/ChangePassword", Form("OldPassword", "secret1", "NewPassword", "secret2", "ConfirmPassword", "secret2"))));
+            Assert.Equal("/Account/ChangePasswordSuccess", Site.Location(site.Post("/Account/ChangePassword", Site.Form("OldPassword", "secret1", "NewPassword", "secret2", "ConfirmPassword", "secret2"))));
             Site other = new Site();
-            Assert.Equal("/Admin/Index", Location(other.Post("/Account/LogOn?returnUrl=%2fAdmin%2fIndex", Form("UserName", user, "Password", "secret2"))));
-            Assert.Contains("The user name or password provided is incorrect.", other.Post("/Account/LogOn", Form("UserName", user, "Password", "secret1")).Content.ReadAsStringAsync().Result);
+            Assert.Equal("/Admin/Index", Site.Location(other.Post("/Account/LogOn?returnUrl=%2fAdmin%2fIndex", Site.Form("UserName", user, "Password", "secret2"))));
+            Assert.Contains("The user name or password provided is incorrect.", other.Post("/Account/LogOn", Site.Form("UserName", user, "Password", "secret1")).Content.ReadAsStringAsync().Result);
         }
 
         [Fact]
         public void AnonymousAdminGoesToLogOnAndAnEmptyUserNameReShowsTheForm()
         {
             Site site = new Site();
-            Assert.Equal("/Account/LogOn?ReturnUrl=%2fAdmin%2fIndex", Location(site.Send(HttpMethod.Get, "/Admin/Index", null)));
-            HttpResponseMessage response = site.Post("/Account/LogOn", Form("UserName", "", "Password", "secret1"));
+            Assert.Equal("/Account/LogOn?ReturnUrl=%2fAdmin%2fIndex", Site.Location(site.Send(HttpMethod.Get, "/Admin/Index", null)));
+            HttpResponseMessage response = site.Post("/Account/LogOn", Site.Form("UserName", "", "Password", "secret1"));
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             string page = response.Content.ReadAsStringAsync().Result;
             Assert.Contains("The User name field is required.", page);

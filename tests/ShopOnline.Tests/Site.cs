@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
+using Xunit;
 
 namespace ShopOnline.Tests
 {
@@ -53,6 +55,62 @@ namespace ShopOnline.Tests
             if (fileName != null)
                 content.Add(new ByteArrayContent(data), field, fileName);
             return Send(HttpMethod.Post, path, content);
+        }
+
+        public static Dictionary<string, string> Form(params string[] pairs)
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2)
+                form[pairs[i]] = pairs[i + 1];
+            return form;
+        }
+
+        /// <summary>Asserts a redirect and returns where it sends.</summary>
+        public static string Location(HttpResponseMessage response)
+        {
+            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+            return response.Headers.Location.OriginalString;
+        }
+
+        public static void Redirected(HttpResponseMessage response, string to)
+        {
+            Assert.EndsWith(to, Location(response));
+        }
+
+        /// <summary>
+        /// Creates a row through an admin Create form (uploading MyFile into folder when given), finds it on the list,
+        /// replaces its file through EditImage/EditFile, renames it through Edit and deletes it, checking the list each time.
+        /// </summary>
+        public void AdminRoundTrip(string ctl, string list, string nameKey, Dictionary<string, string> form, string folder)
+        {
+            string name = Unique(ctl), listPath = "/" + ctl + "/" + list, ext = folder == "UploadFiles" ? ".pdf" : ".png";
+            string file = folder == null ? null : Unique("f") + ext;
+            form[nameKey] = name;
+            Redirected(PostFile("/" + ctl + "/Create", form, file, new byte[] { 1, 2, 3 }), listPath);
+            string html = Get(listPath);
+            Match m = Regex.Match(html, Regex.Escape(name) + "</td>(.*?)/" + ctl + "/Edit/(\\d+)", RegexOptions.Singleline);
+            Assert.True(m.Success, html);
+            string id = m.Groups[2].Value;
+            Assert.Contains(name, Get("/" + ctl + "/Details/" + id));
+            if (folder != null)
+            {
+                Assert.Contains(file, m.Groups[1].Value);
+                Assert.True(File.Exists(Path.Combine(ContentFolder, folder, file)));
+                string action = folder == "UploadFiles" ? "EditFile" : "EditImage", file2 = Unique("g") + ext;
+                Assert.Contains("/" + ctl + "/" + action + "s\"", Get("/" + ctl + "/" + action + "/" + id));
+                Redirected(PostFile("/" + ctl + "/" + action + "s", Form(), file2, new byte[] { 4 }), "/" + ctl + "/Edit/" + id);
+                Assert.True(File.Exists(Path.Combine(ContentFolder, folder, file2)));
+                Assert.Contains(file2, Get(listPath));
+                File.Delete(Path.Combine(ContentFolder, folder, file));
+                File.Delete(Path.Combine(ContentFolder, folder, file2));
+            }
+            Assert.Contains("name=\"" + nameKey + "\"", Get("/" + ctl + "/Edit/" + id));
+            form[nameKey] = name + "x";
+            Redirected(Post("/" + ctl + "/Edit/" + id, form), listPath);
+            Assert.Contains(name + "x</td>", Get(listPath));
+            Assert.Contains(name + "x", Get("/" + ctl + "/Delete/" + id));
+            Redirected(Post("/" + ctl + "/Delete/" + id, Form()), listPath);
+            Assert.DoesNotContain(name, Get(listPath));
         }
 
         /// <summary>A name no other test run has used, so rows of earlier runs never match.</summary>
