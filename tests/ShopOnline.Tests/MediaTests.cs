@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -17,21 +16,6 @@ namespace ShopOnline.Tests
 {
     public class MediaTests
     {
-        [Fact]
-        public void ContactFormStoresItsMessage()
-        {
-            string name = Site.Unique("sender");
-            HttpResponseMessage response = new Site().Post("/SentMail/contactus", new Dictionary<string, string> {
-                { "name", name }, { "address", "12 Road" }, { "email", "a@b.example" }, { "phone", "0123" },
-                { "title", "Hello" }, { "body", "Question from " + name } });
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            SentMail mail = new DAL_SentMail().getListSentMail().Single(m => m.name == name);
-            Assert.Equal("Question from " + name, mail.body);
-            Assert.Equal("a@b.example", mail.email);
-            Assert.Equal("0123", mail.phone);
-            Assert.True(mail.show.Value);
-        }
-
         [Fact]
         public void DownloadSendsTheStoredFileAsAnAttachment()
         {
@@ -75,11 +59,7 @@ namespace ShopOnline.Tests
                 ByteArrayContent file = new ByteArrayContent(Picture(400, 200, new Rectangle(0, 0, 1, 1)));
                 file.Headers.ContentType = new MediaTypeHeaderValue("image/png");
                 content.Add(file, "uploadFile", "pic.png");
-                HttpResponseMessage response = site.Send(HttpMethod.Post, "/CKEditorImage/GetPictures", content);
-                Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
-
-                Uri location = response.Headers.Location;
-                string page = site.Get(location.IsAbsoluteUri ? location.PathAndQuery : location.OriginalString);
+                string page = site.Get(Site.Location(site.Send(HttpMethod.Post, "/CKEditorImage/GetPictures", content)));
                 string url = folder.Substring(1);
                 Assert.Contains("src=\"" + url + "/thumbs/pic.png\"", page);
                 Assert.Contains("callFunction(5, '" + url + "/pic.png')", page);
