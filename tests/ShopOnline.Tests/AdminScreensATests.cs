@@ -55,6 +55,9 @@ namespace ShopOnline.Tests
             Assert.Equal(1, new DAL_AttachCatelogy().CreateAttachCatlogy(cate));
             Assert.Contains("value=\"" + cate.attachCatelogyId + "\">" + cate.title + "<", site.Get("/Attach/Create"));
             site.AdminRoundTrip("Attach", "AdminListAttach", "title", Site.Form("descrirption", "d", "attachCatelogyId", cate.attachCatelogyId.ToString(), "show", "true"), "UploadFiles");
+            HttpResponseMessage noCategory = site.Post("/Attach/Create", Site.Form("title", "t", "descrirption", "d", "show", "true"));
+            Assert.Equal(HttpStatusCode.OK, noCategory.StatusCode);
+            Assert.Contains("name=\"attachCatelogyId\"", noCategory.Content.ReadAsStringAsync().Result);
             Assert.Equal(1, new DAL_AttachCatelogy().DeleteAttachCatelogy(cate));
         }
 

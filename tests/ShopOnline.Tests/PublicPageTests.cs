@@ -29,7 +29,7 @@ namespace ShopOnline.Tests
 
         static Press AddPress(int cate, string title)
         {
-            Press p = new Press { title = title, description = "d", body = "b", catelogyId = cate, piority = 1, show = true, curent = false, viewCount = 0, dateCreate = DateTime.Now, userCreate = "t" };
+            Press p = new Press { title = title, description = "d", body = "<p>Hello <b>" + title + "</b></p>", imagePath = title + ".png", catelogyId = cate, piority = 1, show = true, curent = false, viewCount = 0, dateCreate = DateTime.Now, userCreate = "t" };
             Assert.Equal(1, new DAL_Press().CreatePress(p));
             return new DAL_Press().getListPress().Single(x => x.title == title);
         }
@@ -80,6 +80,8 @@ namespace ShopOnline.Tests
 
             string browse = site.Get("/Press/BrowsePress/" + first.pressId);
             Assert.Contains("<h2>" + tag + "first</h2>", browse);
+            Assert.Contains("<div><p>Hello <b>" + tag + "first</b></p></div>", browse);
+            Assert.Contains("<img src=\"/Content/PressImages/" + tag + "first.png\"", browse);
             Assert.Contains("/Press/BrowsePress/" + second.pressId + "\">" + tag + "second</a>", browse);
             Assert.DoesNotContain("Thank you", browse);
             foreach (string path in new[] { "/Press/ListAllPress", "/Home/defaut", "/Home/testList" })

@@ -3,7 +3,7 @@
     <h2>Devices</h2>
     <ul>
     <% foreach (Device d in (List<Device>)ViewData["listDevice"]) { %>
-        <li><%: d.DeviceName %> - <%: d.Description %></li>
+        <li><% if (!String.IsNullOrEmpty(d.Image)) { %><img src="<%: Url.Content("~/Content/DeviceImages/" + d.Image) %>" alt="" /><% } %><%: d.DeviceName %> - <%: d.Description %></li>
     <% } %>
     </ul>
 </asp:Content>

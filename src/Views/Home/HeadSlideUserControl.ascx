@@ -2,5 +2,6 @@
 <div>
     <% foreach (Work w in (List<Work>)ViewData["listWork"]) { %>
         <a href="<%: w.Link %>"><%: w.WorksName %></a>
+        <% if (!String.IsNullOrEmpty(w.Image)) { %><img src="<%: Url.Content("~/Content/WorksImages/" + w.Image) %>" alt="" /><% } %>
     <% } %>
 </div>

@@ -30,7 +30,7 @@
     <h3>Partners</h3>
     <ul>
     <% foreach (Partner p in (List<Partner>)ViewData["listPartner"]) { %>
-        <li><a href="<%: p.Link %>"><%: p.PartnerName %></a></li>
+        <li><% if (!String.IsNullOrEmpty(p.Image)) { %><img src="<%: Url.Content("~/Content/PartnerImages/" + p.Image) %>" alt="" /><% } %><a href="<%: p.Link %>"><%: p.PartnerName %></a></li>
     <% } %>
     </ul>
     <h3>Works</h3>

@@ -11,6 +11,7 @@
     | Top adverts:
     <% foreach (Advert a in (List<Advert>)ViewData["listAdvertIma"]) { %>
         <a href="<%: a.Link %>"><%: a.AdvertName %></a>
+        <% if (!String.IsNullOrEmpty(a.Image)) { %><img src="<%: Url.Content("~/Content/AdvertImages/" + a.Image) %>" alt="" /><% } %>
     <% } %>
     | All adverts:
     <% foreach (Advert a in (List<Advert>)ViewData["listAdvert"]) { %>

@@ -3,7 +3,8 @@
     <h2><%: Model.title %></h2>
     <p><%: Model.dateCreate %> - <%: Model.userCreate %></p>
     <p><%: Model.description %></p>
-    <div><%: Model.body %></div>
+    <% if (!String.IsNullOrEmpty(Model.imagePath)) { %><img src="<%: Url.Content("~/Content/PressImages/" + Model.imagePath) %>" alt="" /><% } %>
+    <div><%= Model.body %></div>
     <h3>Other news of this category</h3>
     <ul>
     <% foreach (Press p in (List<Press>)ViewData["listPress"]) { %>

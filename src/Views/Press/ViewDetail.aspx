@@ -3,6 +3,7 @@
     <h2>News</h2>
     <% foreach (Press p in Model) { %>
         <h3><a href="<%: Url.Action("BrowsePress", new { id = p.pressId }) %>"><%: p.title %></a></h3>
+        <% if (!String.IsNullOrEmpty(p.imagePath)) { %><img src="<%: Url.Content("~/Content/PressImages/" + p.imagePath) %>" alt="" /><% } %>
         <p><%: p.dateCreate %> - <%: p.description %></p>
     <% } %>
     <p>Pages:

@@ -4,7 +4,7 @@
     <p><%= Html.ActionLink("View by page", "ViewDetail", new { cateId = Request["cateId"] }) %></p>
     <ul>
     <% foreach (Product p in (List<Product>)ViewData["listProductByCate"]) { %>
-        <li><a href="<%: Url.Action("ListDetail", new { id = p.productId }) %>"><%: p.productName %></a> - <%: p.description %></li>
+        <li><% if (!String.IsNullOrEmpty(p.image)) { %><img src="<%: Url.Content("~/Content/Products/" + p.image) %>" alt="" /><% } %><a href="<%: Url.Action("ListDetail", new { id = p.productId }) %>"><%: p.productName %></a> - <%: p.description %></li>
     <% } %>
     </ul>
 </asp:Content>

@@ -5,7 +5,8 @@
     <% foreach (Product p in Model) { %>
         <h3><%: p.productName %></h3>
         <p><%: p.description %></p>
-        <div><%: p.information %></div>
+        <% if (!String.IsNullOrEmpty(p.image)) { %><img src="<%: Url.Content("~/Content/Products/" + p.image) %>" alt="" /><% } %>
+        <div><%= p.information %></div>
     <% } %>
     <p>Pages:
     <% for (int i = 0; i < (int)ViewData["count"]; i += 6) { %>

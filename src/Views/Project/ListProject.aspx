@@ -5,7 +5,7 @@
         <tr><th>Project</th><th>Sponsor</th><th>Country</th><th>Years</th><th>Value</th></tr>
     <% foreach (Project p in (List<Project>)ViewData["listProject"]) { %>
         <tr>
-            <td><a href="<%: Url.Action("ListProjectByCate", new { cateId = p.ProjectCatelogy }) %>"><%: p.ProjectName %></a></td>
+            <td><% if (!String.IsNullOrEmpty(p.Image)) { %><img src="<%: Url.Content("~/Content/ProjectImages/" + p.Image) %>" alt="" /><% } %><a href="<%: Url.Action("ListProjectByCate", new { cateId = p.ProjectCatelogy }) %>"><%: p.ProjectName %></a></td>
             <td><%: p.Sponsor %></td><td><%: p.Country %></td>
             <td><%: p.DateStart %> - <%: p.DateEnd %></td><td><%: p.InvestValue %></td>
         </tr>

@@ -4,7 +4,8 @@
     <% foreach (Project p in (List<Project>)ViewData["listProjectByCate"]) { %>
         <h3><%: p.ProjectName %></h3>
         <p><%: p.Description %></p>
-        <div><%: p.Body %></div>
+        <% if (!String.IsNullOrEmpty(p.Image)) { %><img src="<%: Url.Content("~/Content/ProjectImages/" + p.Image) %>" alt="" /><% } %>
+        <div><%= p.Body %></div>
         <p><%: p.Sponsor %> - <%: p.Country %> - <%: p.DateStart %> - <%: p.DateEnd %> - <%: p.InvestValue %> - <%: p.InvesrValueSponsor %> - <%: p.Note %></p>
     <% } %>
 </asp:Content>
