@@ -134,23 +134,41 @@ namespace ShopOnline.Tests
 
             int recordB = cart.GetCartItems().Single(c => c.productId == productB).recordId;
             ShoppingCart.getCart(context).RemovefromCart(recordB);
-            Assert.Equal(0, ShoppingCart.getCart(context).GetCartItems().Single(c => c.recordId == recordB).count);
-            ShoppingCart.getCart(context).RemovefromCart(recordB);
             Assert.Single(ShoppingCart.getCart(context).GetCartItems());
 
             string user = Site.Unique("buyer");
-            ShoppingCart.getCart(context).MigrateCart(user);
             Context signedIn = new Context { User = new GenericPrincipal(new GenericIdentity(user), null) };
+            ShoppingCart.getCart(signedIn).AddtoCart(products.getProductById(productA));
+            ShoppingCart.getCart(context).MigrateCart(user);
             ShoppingCart userCart = ShoppingCart.getCart(signedIn);
-            Assert.Equal(2, userCart.GetCount());
+            Assert.Single(userCart.GetCartItems());
+            Assert.Equal(3, userCart.GetCount());
+            userCart.AddtoCart(products.getProductById(productA));
+            Assert.Equal(4, userCart.GetCount());
 
             int orderId = db.Orders_add(DateTime.Now, "f", "l", "a", "p", "e", 0m).Single().orderId;
             Assert.Equal(orderId, userCart.CreateOrder(new Order { orderId = orderId }));
             OrderDetail detail = db.OrderDetails.Single(d => d.orderId == orderId);
-            Assert.Equal(2, detail.quantity);
+            Assert.Equal(4, detail.quantity);
             Assert.Equal(5.00m, detail.unitPrice);
             Assert.Equal(0, ShoppingCart.getCart(signedIn).GetCount());
             Assert.Equal(0m, ShoppingCart.getCart(signedIn).GetTotal());
+        }
+
+        [Fact]
+        public void DeletesTakeTheRowOfTheGivenIdAndRelatedPressOfAMissingIdIsEmpty()
+        {
+            ShopOnlineDBDataContext db = new ShopOnlineDBDataContext();
+            int contact = db.Contacts_add("c", "a", "a", "p", "f", "e", "w").Single().contactId;
+            int other = db.Contacts_add("c", "a", "a", "p", "f", "e", "w").Single().contactId;
+            int attach = db.AttachFiles_add("t", "d", "f.pdf", null, true).Single().attachId;
+            Assert.Equal(1, new DAL_Contact().DeleteContact(new Contact { contactId = contact }));
+            Assert.Equal(1, new DAL_Count().DeleteContact(new Contact { contactId = other }));
+            Assert.Equal(1, new DAL_AttachFile().DeleteAttachFile(new AttachFile { attachId = attach }));
+            Assert.Null(new DAL_Contact().getContactById(contact));
+            Assert.Null(new DAL_Contact().getContactById(other));
+            Assert.Null(new DAL_AttachFile().getAttachFileById(attach));
+            Assert.Empty(new DAL_Press().getlistPreeBypress(-1));
         }
     }
 }

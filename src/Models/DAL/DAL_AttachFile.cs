@@ -75,7 +75,7 @@ namespace ShopOnline.Models.DAL
             try
             {
                 AttachFile temp = SC_DB.AttachFiles.Where(c => c.attachId == attachFile.attachId).FirstOrDefault();
-                SC_DB.AttachFiles.DeleteOnSubmit(attachFile);
+                SC_DB.AttachFiles.DeleteOnSubmit(temp);
                 SC_DB.SubmitChanges();
                 result = 1;
             }

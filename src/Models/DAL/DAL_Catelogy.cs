@@ -137,7 +137,7 @@ namespace ShopOnline.Models.DAL
         }
         public List<Press> get5ListPressNewByCateId()
         {
-            return SC_DB.Presses.OrderBy(p => p.dateCreate).ThenBy(p => p.piority).Where(p => p.show == true).Take(5).ToList<Press>();
+            return SC_DB.Presses.OrderByDescending(p => p.dateCreate).ThenBy(p => p.piority).Where(p => p.show == true).Take(5).ToList<Press>();
         }
 
 

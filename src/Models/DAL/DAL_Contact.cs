@@ -79,7 +79,7 @@ namespace ShopOnline.Models.DAL
                 Contact contact = (from c in SC_DB.Contacts
                                    where c.contactId == con.contactId
                                    select c).FirstOrDefault<Contact>();
-                SC_DB.Contacts.DeleteOnSubmit(con);
+                SC_DB.Contacts.DeleteOnSubmit(contact);
                 SC_DB.SubmitChanges();
                 success = 1;
             }

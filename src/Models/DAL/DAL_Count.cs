@@ -71,7 +71,7 @@ namespace ShopOnline.Models.DAL
             try
             {
                 Contact temp = SC_DB.Contacts.Where(c => c.contactId == con.contactId).FirstOrDefault();
-                SC_DB.Contacts.DeleteOnSubmit(con);
+                SC_DB.Contacts.DeleteOnSubmit(temp);
                 SC_DB.SubmitChanges();
                 result = 1;
             }

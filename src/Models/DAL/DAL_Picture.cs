@@ -28,7 +28,7 @@ namespace ShopOnline.Models.DAL
                 SC_DB.SubmitChanges();
                 result = 1;
             }
-            catch { }
+            catch { SC_DB = new ShopOnlineDBDataContext(); }
             return result;
         }
         public int EditCatlogy(Picture pre)
@@ -47,7 +47,7 @@ namespace ShopOnline.Models.DAL
                 SC_DB.SubmitChanges();
                 result = 1;
             }
-            catch { }
+            catch { SC_DB = new ShopOnlineDBDataContext(); }
             return result;
         }
         public int DeletePicture(Picture Picture)

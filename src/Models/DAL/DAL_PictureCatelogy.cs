@@ -34,7 +34,7 @@ namespace ShopOnline.Models.DAL
                 result = 1;
             }
             catch (Exception)
-            { }
+            { SC_DB = new ShopOnlineDBDataContext(); }
             return result;
         }
         public int EditCatlogy(PictureCatelogy cate)

@@ -37,7 +37,7 @@ namespace ShopOnline.Models.DAL
                 result = 1;
             }
             catch (Exception)
-            { }
+            { SC_DB = new ShopOnlineDBDataContext(); }
             return result;
         }
         public int EditCPress(Press pre)
@@ -52,6 +52,7 @@ namespace ShopOnline.Models.DAL
                 DB.dateCreate = pre.dateCreate;
                 DB.description = pre.description;
                 DB.imagePath = pre.imagePath;
+                DB.piority = pre.piority;
                 DB.show = pre.show;
                 DB.userCreate = pre.userCreate;
                 DB.viewCount = pre.viewCount;
@@ -95,6 +96,8 @@ namespace ShopOnline.Models.DAL
         {
             List<Press> list;
             Press pre = getPressById(pressId);
+            if (pre == null)
+                return new List<Press>();
                 list = SC_DB.Presses.OrderBy(p=>p.dateCreate).Where(p => p.show == true && p.dateCreate>= pre.dateCreate).Take(8).ToList();
             return list;
         }

@@ -56,9 +56,8 @@ namespace ShopOnline.Models.Utils
                 c => c.recordId == id && c.cartId == shoppingCartId);
             if (cartItem != null)
             {
-                // A row at count 1 drops to 0 and stays; only a row already at 0 is deleted, so
-                // removal takes one extra call.
-                if (cartItem.count > 0)
+                // A row above count 1 drops by one; the last unit deletes the row.
+                if (cartItem.count > 1)
                 {
                     cartItem.count--;
                     storeDB.Carts_update(cartItem.recordId, cartItem.cartId, cartItem.productId, cartItem.count, cartItem.dateCreate);
@@ -162,7 +161,8 @@ namespace ShopOnline.Models.Utils
         }
         /// <summary>
         /// Rewrites every row of the current cart id to the user name so the cart follows the
-        /// login; the session key itself is left as it was.
+        /// login; a product the user's cart already holds adds its count to that row. The session
+        /// key itself is left as it was.
         /// </summary>
         public void MigrateCart(string userName)
         {
@@ -171,6 +171,15 @@ namespace ShopOnline.Models.Utils
 
             foreach (Cart item in shoppingCart)
             {
+                var userItem = storeDB.Carts.SingleOrDefault(
+                    c => c.cartId == userName && c.productId == item.productId);
+                if (userItem != null)
+                {
+                    userItem.count += item.count;
+                    storeDB.Carts_update(userItem.recordId, userItem.cartId, userItem.productId, userItem.count, userItem.dateCreate);
+                    storeDB.Carts_delete(item.recordId);
+                    continue;
+                }
                 item.cartId = userName;
                 storeDB.Carts_update(item.recordId, item.cartId, item.productId, item.count, item.dateCreate);
             }
