@@ -4,6 +4,7 @@ using System.Web.Mvc;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class AdminController : Controller
     {
         //

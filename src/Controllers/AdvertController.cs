@@ -9,6 +9,7 @@ using ShopOnline.Models.Utils;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class AdvertController : Controller
     {
         private DAL_Advert AdvertRepository;
@@ -100,9 +101,12 @@ namespace ShopOnline.Controllers
                     catelogy.Priority, catelogy.Show);
                 return RedirectToAction("AdminListAdvert");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                Advert catelogy = new Advert();
+                TryUpdateModel(catelogy);
+                return View(catelogy);
             }
 
         }
@@ -207,11 +211,11 @@ namespace ShopOnline.Controllers
         //
         // POST: /Advert/EditImages/5
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Advert catelogy = AdvertRepository.getAdvertById(Advertcurent);
+                Advert catelogy = AdvertRepository.getAdvertById(id);
 
                 Uploader upload1 = new Uploader();
                 upload1.UploadPath = Server.MapPath("~/Content/AdvertImages");
@@ -225,16 +229,18 @@ namespace ShopOnline.Controllers
                 upload1.AllowedExtensions.Add(".gif");
                 upload1.AllowedExtensions.Add(".png");
                 bool success = upload1.DoUpload("MyFile");
+                if (!success)
+                    return RedirectToAction("EditImage", new { id = id });
                 string filePath = upload1.PostedFile.FileName;
 
                 db.Adverts_update(catelogy.Id, catelogy.AdvertName, catelogy.Description,
                     filePath, catelogy.Link, catelogy.Priority, catelogy.Show);
 
-                return RedirectToAction("Edit", new { id = Advertcurent }); ;
+                return RedirectToAction("Edit", new { id = id }); ;
             }
             catch (Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = Advertcurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
 
         }

@@ -20,6 +20,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /AttachCatelogy/
         //admin/AttachCatelogy
+        [Authorize]
         public ActionResult AdminListAttachCatelogy()
         {
             List<AttachCatelogy> AttachCatelogyList = attachCatelogyRepository.getListAttachCatelogy();
@@ -29,6 +30,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /AttachCatelogy/Details/5
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             AttachCatelogy AttachCatelogy = attachCatelogyRepository.getAttachCatelogyById(id);
@@ -37,6 +39,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /AttachCatelogy/Create
 
+        [Authorize]
         public ActionResult Create()
         {
             return View();
@@ -45,6 +48,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /AttachCatelogy/Create
 
+        [Authorize]
         [HttpPost]
         public ActionResult Create(AttachCatelogy att)
         {
@@ -63,6 +67,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /AttachCatelogy/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             AttachCatelogy attachCatelogy = attachCatelogyRepository.getAttachCatelogyById(id);
@@ -72,6 +77,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /AttachCatelogy/Edit/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection form)
         {
@@ -107,6 +113,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /AttachCatelogy/Delete/5
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             AttachCatelogy attachCatelogy = attachCatelogyRepository.getAttachCatelogyById(id);
@@ -116,6 +123,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /AttachCatelogy/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {

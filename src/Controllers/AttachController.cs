@@ -27,6 +27,7 @@ namespace ShopOnline.Controllers
 
         private DAL_AttachCatelogy AttCateRepository;
 
+        [Authorize]
         public ActionResult AdminListAttach()
         {
             List<AttachFile> lst = AttachRepository.getListAttachFile();
@@ -35,6 +36,7 @@ namespace ShopOnline.Controllers
          
         // GET: /Attach/Details/5
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             AttachFile att = AttachRepository.getAttachFileById(id);
@@ -43,6 +45,7 @@ namespace ShopOnline.Controllers
 
         // GET: /Attach/Create
 
+        [Authorize]
         public ActionResult Create()
         {
             List<AttachCatelogy> lstCate = AttCateRepository.getListAttachCatelogy();
@@ -52,6 +55,7 @@ namespace ShopOnline.Controllers
 
         // POST: /Attach/Create
 
+        [Authorize]
         [HttpPost]
         public ActionResult Create(FormCollection form)
         {
@@ -82,6 +86,11 @@ namespace ShopOnline.Controllers
                 u.AllowedExtensions.Add(".xls"); //允许上传类型
                 u.AllowedExtensions.Add(".ppt"); //允许上传类型
                 bool w = u.DoUpload("MyFile");
+                if (!w)
+                {
+                    ModelState.AddModelError("MyFile", "The file was not saved: choose a .doc, .docx, .pdf, .xls or .ppt file.");
+                    return View();
+                }
                 att.filePath = u.PostedFile.FileName;
                 string catid = form["attachCatelogyId"];
                 db.AttachFiles_add(att.title, att.descrirption, att.filePath, int.Parse(catid), att.show);
@@ -95,6 +104,7 @@ namespace ShopOnline.Controllers
 
         // GET: /Attach/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             AttachFile att = AttachRepository.getAttachFileById(id);
@@ -105,6 +115,7 @@ namespace ShopOnline.Controllers
 
         // POST: /Attach/Edit/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection form)
         {
@@ -140,6 +151,7 @@ namespace ShopOnline.Controllers
 
         // GET: /Attach/Delete/5
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             AttachFile att = AttachRepository.getAttachFileById(id);
@@ -148,6 +160,7 @@ namespace ShopOnline.Controllers
 
         // POST: /Attach/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -165,18 +178,20 @@ namespace ShopOnline.Controllers
             }
         }
 
+        [Authorize]
         public ActionResult EditFile(int id)
         {
             attachCurent = id;
             AttachFile att = AttachRepository.getAttachFileById(id);
             return View(att);
         }
+        [Authorize]
         [HttpPost]
-        public ActionResult EditFiles()
+        public ActionResult EditFiles(int id)
         {
             try
             {
-                AttachFile att = AttachRepository.getAttachFileById(attachCurent);
+                AttachFile att = AttachRepository.getAttachFileById(id);
                 Uploader u = new Uploader();
                 u.UploadPath = Server.MapPath("~/Content/UploadFiles");
                 u.IsLowerName = false;
@@ -190,13 +205,15 @@ namespace ShopOnline.Controllers
                 u.AllowedExtensions.Add(".xls"); //允许上传类型
                 u.AllowedExtensions.Add(".ppt"); //允许上传类型
                 bool w = u.DoUpload("MyFile");
+                if (!w)
+                    return RedirectToAction("EditFile", new { id = id });
                 att.filePath = u.PostedFile.FileName;
                 db.AttachFiles_update(att.attachId, att.title, att.descrirption, att.filePath, att.attachCatelogyId, att.show);
-                return RedirectToAction("Edit", new { id = AttachController.attachCurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch (Exception)
             {
-                return RedirectToAction("EditFile");
+                return RedirectToAction("EditFile", new { id = id });
             }
         }
         public ActionResult downloadAttachFile(int id)

@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class CKEditorImageController : Controller
     {
         private MediaController MediaCL = new MediaController();

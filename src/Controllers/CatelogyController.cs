@@ -29,6 +29,7 @@ namespace ShopOnline.Controllers
         }
 
         // admin/catelogy
+        [Authorize]
         public ActionResult AdminListCatelogy()
         {
             List<Catelogy> listCatelogy = CatelogyRepositpry.getListCatelogy();
@@ -39,6 +40,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Catelogy/Details/5
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             Catelogy catelogy = CatelogyRepositpry.getCatelogyById(id);
@@ -48,6 +50,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Catelogy/Create
 
+        [Authorize]
         public ActionResult Create()
         {
             List<Catelogy> listCatelogy = CatelogyRepositpry.getListCatelogy();
@@ -62,6 +65,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Catelogy/Create
 
+        [Authorize]
         [HttpPost]
         public ActionResult Create(FormCollection form)
         {
@@ -116,13 +120,13 @@ namespace ShopOnline.Controllers
                 {
                     sc_db.Catelogies_add(catelogy.catelogyName, catelogy.description,
                        catelogy.body, catelogy.piority, catelogy.url, catelogy.imagePath, false,
-                        true, true, 0);
+                        catelogy.show, catelogy.enableModifyChirldren, 0);
                 }
                 else
                 {
                     sc_db.Catelogies_add(catelogy.catelogyName, catelogy.description,
                        catelogy.body, catelogy.piority, catelogy.url, catelogy.imagePath, false,
-                        true, true, fatherId);
+                        catelogy.show, catelogy.enableModifyChirldren, fatherId);
                 }
                 return RedirectToAction("AdminListCatelogy");
             }
@@ -141,6 +145,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Catelogy/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             try
@@ -163,6 +168,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Catelogy/Edit/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection form)
         {
@@ -224,6 +230,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Catelogy/Delete/5
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Catelogy catelogy = CatelogyRepositpry.getCatelogyById(id);
@@ -233,6 +240,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Catelogy/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -259,6 +267,7 @@ namespace ShopOnline.Controllers
 
         //
         // GET: /Catelogy/EditImage/5
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             CatelogyIdCurent = id;
@@ -268,11 +277,12 @@ namespace ShopOnline.Controllers
 
         //
         // /Catelogy/EditImages
-        public ActionResult EditImages()
+        [Authorize]
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Catelogy catelogy = CatelogyRepositpry.getCatelogyById(CatelogyIdCurent);
+                Catelogy catelogy = CatelogyRepositpry.getCatelogyById(id);
 
                 Uploader upload1 = new Uploader();
                 upload1.UploadPath = Server.MapPath("~/Content/CatelogyImages");
@@ -286,17 +296,19 @@ namespace ShopOnline.Controllers
                 upload1.AllowedExtensions.Add(".gif");
                 upload1.AllowedExtensions.Add(".png");
                 bool success = upload1.DoUpload("MyFile");
+                if (!success)
+                    return RedirectToAction("EditImage", new { id = id });
                 string filePath = upload1.PostedFile.FileName;
 
                 db.Catelogies_update(catelogy.catelogyId, catelogy.catelogyName, catelogy.description,
                        catelogy.body, catelogy.piority, catelogy.url, filePath, false,
-                        catelogy.show, catelogy.enableModifyChirldren, 0);
+                        catelogy.show, catelogy.enableModifyChirldren, catelogy.fartherId);
 
-                return RedirectToAction("Edit", new { id = catelogyIdCurent }); ;
+                return RedirectToAction("Edit", new { id = id }); ;
             }
             catch (Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = catelogyIdCurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
     }

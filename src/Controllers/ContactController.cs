@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -18,6 +19,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Contact/
         // admin/Contact
+        [Authorize]
         public ActionResult AdminListContact()
         {
             List<Contact> listContact = contactRepository.getListContact();
@@ -27,6 +29,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Contact/Details/5
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             Contact contact = contactRepository.getContactById(id);
@@ -36,6 +39,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Contact/Create
 
+        [Authorize]
         public ActionResult Create()
         {
             return View();
@@ -43,6 +47,7 @@ namespace ShopOnline.Controllers
 
         //
         // POST: /Contact/Create
+        [Authorize]
         [HttpPost]
         public ActionResult Create(FormCollection collection)
         {
@@ -68,6 +73,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Contact/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             Contact contact = contactRepository.getContactById(id);
@@ -77,6 +83,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Contact/Edit/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
         {
@@ -103,6 +110,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Contact/Delete/5
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Contact contact = contactRepository.getContactById(id);
@@ -112,6 +120,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Contact/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -121,9 +130,10 @@ namespace ShopOnline.Controllers
                 contactRepository.DeleteContact(contact);
                 return RedirectToAction("AdminListContact");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                return View(contactRepository.getContactById(id));
             }
         }
 

@@ -22,20 +22,24 @@ namespace ShopOnline.Controllers
             DeviceRepository = new DAL_Device();
             db = new ShopOnlineDBDataContext();
         }
+        [Authorize]
         public ActionResult AdminListDevice()
         {
             List<Device> list = DeviceRepository.getListDevice();
             return View(list);
         }
+        [Authorize]
         public ActionResult Details(int id)
         {
             Device model = DeviceRepository.getDeviceById(id);
             return View(model);
         }
+        [Authorize]
         public ActionResult Create()
         {
             return View();
         } 
+        [Authorize]
         [HttpPost]
         public ActionResult Create(FormCollection collection)
         {
@@ -83,11 +87,13 @@ namespace ShopOnline.Controllers
                 return View();
             }
         }
+        [Authorize]
         public ActionResult Edit(int id)
         {
             Device model = DeviceRepository.getDeviceById(id);
             return View(model);
         }
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
         {
@@ -124,11 +130,13 @@ namespace ShopOnline.Controllers
                 return View(model);
             }
         }
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Device model = DeviceRepository.getDeviceById(id);
             return View(model);
         }
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -145,6 +153,7 @@ namespace ShopOnline.Controllers
                 return View(model);
             }
         }
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             try
@@ -158,12 +167,13 @@ namespace ShopOnline.Controllers
                 return RedirectToAction("AdminListDevice");
             }
         }
+        [Authorize]
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Device model = DeviceRepository.getDeviceById(Devicecurent);
+                Device model = DeviceRepository.getDeviceById(id);
                 Uploader up = new Uploader();
                 up.UploadPath = Server.MapPath("~/Content/DeviceImages");
                 up.IsLowerName = false;
@@ -176,14 +186,16 @@ namespace ShopOnline.Controllers
                 up.AllowedExtensions.Add(".gif");
                 up.AllowedExtensions.Add(".png");
                 bool u = up.DoUpload("MyFile");
+                if (!u)
+                    return RedirectToAction("EditImage", new { id = id });
 
                 string filename = up.PostedFile.FileName;
                 db.Devices_update(model.Id, model.DeviceName, model.Description, filename, model.Priority, model.Show);
-                return RedirectToAction("Edit", new { id = DeviceController.Devicecurent});
+                return RedirectToAction("Edit", new { id = id});
             }
             catch(Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = DeviceController.Devicecurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
         public ActionResult ListDevice()

@@ -7,6 +7,7 @@ using ShopOnline.Models;
 using ShopOnline.Models.Utils;
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class LinkWebsiteController:Controller
     {
         private DAL_LinkWebsite LinkWebsitesRepository;
@@ -58,9 +59,12 @@ namespace ShopOnline.Controllers
                db.LinkWebsites_add(model.LinkName, model.Url, model.Priority);
                 return RedirectToAction("AdminListLinkWebsites");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                LinkWebsite model = new LinkWebsite();
+                TryUpdateModel(model);
+                return View(model);
             }
         }
         public ActionResult Edit(int id)
@@ -88,9 +92,11 @@ namespace ShopOnline.Controllers
                 db.LinkWebsites_update(model.Id, model.LinkName, model.Url, model.Priority);
                 return RedirectToAction("AdminListLinkWebsites");
             }
-            catch
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 LinkWebsite model = LinkWebsitesRepository.getLinkWebsiteById(id);
+                TryUpdateModel(model);
                 return View(model);
             }
         }

@@ -59,7 +59,7 @@ namespace ShopOnline.Controllers
             if (request.Files != null)
             {
                 HttpPostedFileBase file = request.Files["uploadFile"];
-                if (file.FileName != "")
+                if (file != null && file.FileName != "")
                 {
                     // The limit is strict, so a file of exactly 4201678 bytes is rejected.
                     if (file.ContentLength < 4201678) // lon hon 4MB thi return lai loi -> 4M = 4.201.678Byte
@@ -218,7 +218,7 @@ namespace ShopOnline.Controllers
             if (request.Files != null)
             {
                 HttpPostedFileBase file = request.Files["uploadFile"];
-                if (file.FileName != "")
+                if (file != null && file.FileName != "")
                 {
                     if (file.ContentLength < 4201678) // lon hon 4MB thi return lai loi -> 4M = 4.201.678Byte
                     {
@@ -257,7 +257,7 @@ namespace ShopOnline.Controllers
             if (request.Files != null)
             {
                 HttpPostedFileBase file = request.Files["uploadFile"];
-                if (file.FileName != "")
+                if (file != null && file.FileName != "")
                 {
                     if (file.ContentLength < 4201678) // lon hon 4MB thi return lai loi -> 4M = 4.201.678Byte
                     {
@@ -291,6 +291,7 @@ namespace ShopOnline.Controllers
                             pic3.Save(server.MapPath(filePath));
                             img.Dispose();
                             pic3.Dispose();
+                            pic2.Dispose();
                             return new UploadReturn(1, filePath);
                         }
                         else
@@ -315,7 +316,7 @@ namespace ShopOnline.Controllers
             if (request.Files != null)
             {
                 HttpPostedFileBase file = request.Files["uploadFile"];
-                if (file.FileName != "")
+                if (file != null && file.FileName != "")
                 {
                     if (file.ContentLength < 7501678) // lon hon 7MB thi return lai loi -> 7M = 7.501.678Byte
                     {

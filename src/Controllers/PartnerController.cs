@@ -8,6 +8,7 @@ using ShopOnline.Models.Utils;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class PartnerController : Controller
     {
         //
@@ -91,9 +92,12 @@ namespace ShopOnline.Controllers
                 db.Partners_add(p.PartnerName, p.Description, p.Image, p.Link, p.Priority, p.Show);
                 return RedirectToAction("AdminListPartner");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                Partner p = new Partner();
+                TryUpdateModel(p);
+                return View(p);
             }
         }
 
@@ -139,9 +143,11 @@ namespace ShopOnline.Controllers
                 db.Partners_update(p.Id, p.PartnerName, p.Description, p.Image, p.Link, p.Priority, p.Show);
                 return RedirectToAction("AdminListPartner");
             }
-            catch
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 Partner p = PanerRepository.getPartnerById(id);
+                TryUpdateModel(p);
                 return View(p);
             }
         }
@@ -190,11 +196,11 @@ namespace ShopOnline.Controllers
 
         }
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Partner p = PanerRepository.getPartnerById(partnercurent);
+                Partner p = PanerRepository.getPartnerById(id);
                 Uploader up1 = new Uploader();
                 up1.UploadPath = Server.MapPath("~/Content/PartnerImages");
                 up1.IsLowerName = false;
@@ -208,13 +214,15 @@ namespace ShopOnline.Controllers
                 up1.AllowedExtensions.Add(".png");
 
                 bool success1 = up1.DoUpload("MyFile");
+                if (!success1)
+                    return RedirectToAction("EditImage", new { id = id });
                 string s = up1.PostedFile.FileName;
                 db.Partners_update(p.Id, p.PartnerName, p.Description, s, p.Link, p.Priority, p.Show);
-                return RedirectToAction("Edit", new { id = partnercurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch (Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = partnercurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -6,6 +7,7 @@ using ShopOnline.Models;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class PictureCatelogyController : Controller
     {
          DAL_PictureCatelogy picCatelogyRepository;
@@ -91,9 +93,12 @@ namespace ShopOnline.Controllers
                 db.PictureCatelogys_update(cate.pictureCatelogyId, cate.title, cate.description, cate.imagePath, cate.show, cate.curent);
                 return RedirectToAction("AdminListPictureCatelogy");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                PictureCatelogy cate = picCatelogyRepository.getPictureCatelogyById(id);
+                TryUpdateModel(cate);
+                return View(cate);
             }
         }
 
@@ -112,9 +117,10 @@ namespace ShopOnline.Controllers
                 picCatelogyRepository.DeleteCatelogy(pict);
                 return RedirectToAction("AdminListPictureCatelogy");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                return View(picCatelogyRepository.getPictureCatelogyById(id));
             }
         }
     }

@@ -6,6 +6,7 @@ using ShopOnline.Models.DAL;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class PictureController : Controller
     {
         private DAL_Picture pictureRepository;
@@ -171,11 +172,11 @@ namespace ShopOnline.Controllers
         }
 
         [AcceptVerbs(HttpVerbs.Post)]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Picture picture = pictureRepository.getPictureById(picturecurent);
+                Picture picture = pictureRepository.getPictureById(id);
                 ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
                 uploader.UploadPath = Server.MapPath("~/Content/UploadImages");
@@ -193,14 +194,16 @@ namespace ShopOnline.Controllers
                 uploader.AllowedExtensions.Add(".png");
 
                 bool result = uploader.DoUpload("MyFile");
+                if (!result)
+                    return RedirectToAction("EditImage", new { id = id });
                 string imagepath = uploader.PostedFile.FileName;
                 
                 db.Pictures_update(picture.pictureId, picture.title, picture.description, picture.body, imagepath, picture.url, picture.pictureCatelogyId, picture.show, picture.curent);
-                return RedirectToAction("Edit", new { id = picturecurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch (System.Exception exp)
             {
-                return RedirectToAction("EditImage", new { id = picturecurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
 

@@ -26,6 +26,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Press/
 
+        [Authorize]
         public ActionResult AdminListPress()
         {
             List<Press> lp = pressRepository.getListPress();
@@ -33,6 +34,7 @@ namespace ShopOnline.Controllers
         }
 
         //GET
+        [Authorize]
         public ActionResult Details(int id)
         {
             Press p = pressRepository.getPressById(id);
@@ -41,6 +43,7 @@ namespace ShopOnline.Controllers
             return View(p);
         }
         //GET
+        [Authorize]
         public ActionResult Create()
         {
            
@@ -53,6 +56,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Press/Create
 
+        [Authorize]
         [HttpPost]
         [ValidateInput(false)]
         public ActionResult Create(FormCollection collection)
@@ -100,6 +104,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Press/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             ViewData["listCatelogy"] = catelogyRepository.getListCatelogy();
@@ -111,6 +116,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Press/Edit/5
 
+        [Authorize]
         [ValidateInput(false)]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
@@ -132,21 +138,23 @@ namespace ShopOnline.Controllers
                 p.title = collection["title"];
                 p.userCreate = "Admin";
                 p.piority = int.Parse(collection["piority"]);
-                p.viewCount = 0;
                 p.catelogyId = cid;
                 db.Press_update(p.pressId, p.title, p.description, p.body, p.imagePath, p.viewCount, p.dateCreate, p.piority, p.userCreate, p.show, p.curent, cid);
 
                 return RedirectToAction("AdminListPress");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                ViewData["listCatelogy"] = catelogyRepository.getListCatelogy();
+                return View(pressRepository.getPressById(id));
             }
         }
 
         //
         // GET: /Press/Delete/5
 
+        [Authorize]
         public ActionResult Delete( int id)
         {
             Press p = pressRepository.getPressById(id);
@@ -156,6 +164,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Press/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -212,8 +221,9 @@ namespace ShopOnline.Controllers
 
                     return View(p);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 ViewData["state"] = i;
                 Press p = pressRepository.getPressById(id);
                 List<Press> lp = catelogyRepository.get5ListPressByCateId(p.catelogyId ?? 0, p.pressId);
@@ -249,6 +259,7 @@ namespace ShopOnline.Controllers
             return View();
         }
 
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             try
@@ -258,16 +269,17 @@ namespace ShopOnline.Controllers
                 return View(p);
             }
             catch (Exception) {
-                return RedirectToAction("AdminListProduct");
+                return RedirectToAction("AdminListPress");
             }
         }
 
+        [Authorize]
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Press p = pressRepository.getPressById(presscurent);
+                Press p = pressRepository.getPressById(id);
                 Uploader upload = new Uploader();
                 upload.UploadPath = Server.MapPath("~/Content/PressImages");
                 upload.IsLowerName = false;
@@ -280,13 +292,15 @@ namespace ShopOnline.Controllers
                 upload.AllowedExtensions.Add(".gif");
                 upload.AllowedExtensions.Add(".png");
                 bool valid = upload.DoUpload("MyFile");
+                if (!valid)
+                    return RedirectToAction("EditImage", new { id = id });
                 string img = upload.PostedFile.FileName;
                 db.Press_update(p.pressId,p.title,p.description,p.body,img,p.viewCount,p.dateCreate,p.piority,p.userCreate,p.show,p.curent,p.catelogyId);
-                return RedirectToAction("Edit", new {Id = presscurent });
+                return RedirectToAction("Edit", new {Id = id });
             }
             catch (Exception)
             {
-                return RedirectToAction("EditImage", new { Id = presscurent});
+                return RedirectToAction("EditImage", new { Id = id});
             }
         }
     }

@@ -6,6 +6,7 @@ using ShopOnline.Models.DAL;
 
 namespace ShopOnline.Controllers
 {
+    [Authorize]
     public class ProductCatelogyController : Controller
     {
         private ShopOnlineDBDataContext db;
@@ -77,9 +78,12 @@ namespace ShopOnline.Controllers
                 db.ProductCatelogy_add(pro.catelogyName, pro.description, pro.logo, pro.piority, pro.show);
                 return RedirectToAction("AdminListProductCatelogy");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                ProductCatelogy pro = new ProductCatelogy();
+                TryUpdateModel(pro);
+                return View(pro);
             }
         }
 
@@ -159,11 +163,11 @@ namespace ShopOnline.Controllers
         }
 
         [AcceptVerbs(HttpVerbs.Post)]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                ProductCatelogy pc = ProductCatelogyRepository.getProductCatelogyById(productCatelogycurent);
+                ProductCatelogy pc = ProductCatelogyRepository.getProductCatelogyById(id);
                 ShopOnline.Models.Utils.Uploader uploader;
                 uploader = new ShopOnline.Models.Utils.Uploader();
                 uploader.UploadPath = Server.MapPath("~/Content/Logo");
@@ -181,14 +185,16 @@ namespace ShopOnline.Controllers
                 uploader.AllowedExtensions.Add(".png");
 
                 bool result = uploader.DoUpload("MyFile");
+                if (!result)
+                    return RedirectToAction("EditImage", new { id = id });
                 string logo = uploader.PostedFile.FileName;
 
                 db.ProductCatelogy_update(pc.catelogyId, pc.catelogyName, pc.description, logo, pc.piority, pc.show);
-                return RedirectToAction("Edit", new { id = productCatelogycurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch (System.Exception exp)
             {
-                return RedirectToAction("EditImage", new { id = productCatelogycurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
 

@@ -28,12 +28,14 @@ namespace ShopOnline.Controllers
             get { return ProductController.productcurent; }
             set { ProductController.productcurent = value; }
         }
+        [Authorize]
         public ActionResult AdminListProduct()
         {
             List<Product> list = ProductRepository.getListProduct();
             return View(list);
         }
 
+        [Authorize]
         public ActionResult Details(int id)
         {
 
@@ -44,6 +46,7 @@ namespace ShopOnline.Controllers
             ViewData["listProductCatelogy"] = list;
             return View(Product);
         }
+        [Authorize]
         public ActionResult Create()
         {
             List<ProductCatelogy> list = ProductCatelogyRepository.getListProductCatelogyIsShow();
@@ -52,6 +55,7 @@ namespace ShopOnline.Controllers
             return View();
         }
 
+        [Authorize]
         [HttpPost]
         [ValidateInput(false)]
         public ActionResult Create(FormCollection collection)
@@ -108,15 +112,19 @@ namespace ShopOnline.Controllers
                 db.Products_add(pro.productName, pro.description, pro.information, pro.unitPrice, pro.unitInStock, pro.unitsOnOrder, pro.QuatityPerUnits, pro.image, pro.piority, pro.show, pro.showAdvert, pro.productCatelogyId);
                 return RedirectToAction("AdminListProduct");
             }
-            catch
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 List<ProductCatelogy> list = ProductCatelogyRepository.getListProductCatelogyIsShow();
 
                 ViewData["listProductCatelogy"] = list;
-                return View();
+                Product pro = new Product();
+                TryUpdateModel(pro);
+                return View(pro);
             }
         }
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             List<ProductCatelogy> list = ProductCatelogyRepository.getListProductCatelogyIsShow();
@@ -126,6 +134,7 @@ namespace ShopOnline.Controllers
             return View(pro);
         }
 
+        [Authorize]
         [ValidateInput(false)]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
@@ -159,11 +168,6 @@ namespace ShopOnline.Controllers
                 {
                     pro.showAdvert = true;
                 }
-                pro.unitInStock = 0;
-                pro.unitPrice = 0;
-                pro.unitsOnOrder = 0;
-
-
                 db.Products_update(pro.productId, pro.productName, pro.description, pro.information, pro.unitPrice, pro.unitInStock, pro.unitsOnOrder, pro.QuatityPerUnits, pro.image, pro.piority, pro.show, pro.showAdvert, pro.productCatelogyId);
                 return RedirectToAction("AdminListProduct");
             }
@@ -177,11 +181,13 @@ namespace ShopOnline.Controllers
             }
         }
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Product pro = ProductRepository.getProductById(id);
             return View(pro);
         }
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -198,6 +204,7 @@ namespace ShopOnline.Controllers
             }
         }
 
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             try
@@ -211,12 +218,13 @@ namespace ShopOnline.Controllers
                 return RedirectToAction("AdminListProduct");
             }
         }
+        [Authorize]
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Product pro = ProductRepository.getProductById(productcurent);
+                Product pro = ProductRepository.getProductById(id);
                 Uploader up = new Uploader();
                 up.UploadPath = Server.MapPath("~/Content/Products");
                 up.IsLowerName = false;
@@ -230,14 +238,16 @@ namespace ShopOnline.Controllers
                 up.AllowedExtensions.Add(".png");
 
                 bool isSuccess = up.DoUpload("MyFile");
+                if (!isSuccess)
+                    return RedirectToAction("EditImage", new { id = id });
                 string newname = up.PostedFile.FileName;
 
                 db.Products_update(pro.productId, pro.productName, pro.description, pro.information, pro.unitPrice, pro.unitInStock, pro.unitsOnOrder, pro.QuatityPerUnits, newname, pro.piority, pro.show, pro.showAdvert, pro.productCatelogyId);
-                return RedirectToAction("Edit", new { id = productcurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch (Exception)
             {
-                return RedirectToAction("EditImage", new { id = productcurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
         public ActionResult ViewDetail(int ? n , int? cateId)
@@ -245,7 +255,7 @@ namespace ShopOnline.Controllers
             int count1 = (n == null) ? 0 : (int)n;
             int cateId2 = (cateId == null) ? (int)ProductRepository.getCatelogyIdDefaut() : (int)cateId;
             List<Product> list = ProductRepository.get6Product(6, count1, cateId2);
-            int count = ProductRepository.getListProduct().Count();
+            int count = ProductRepository.getListProductByCateId(cateId2).Count();
             ViewData["count"] = count;
             ViewData["cateId"] = cateId2;
             return View(list);
@@ -269,7 +279,7 @@ namespace ShopOnline.Controllers
            public ActionResult ListDetail(int id)
            {
                Product pro = ProductRepository.getProductById(id);
-               ProductCatelogy cate = ProductCatelogyRepository.getProductCatelogyById(productCateId);
+               ProductCatelogy cate = ProductCatelogyRepository.getProductCatelogyById((int)pro.productCatelogyId);
                ViewData["productCateName"] = cate.catelogyName;
                return View(pro);
            }

@@ -26,22 +26,26 @@ namespace ShopOnline.Controllers
            
             db = new ShopOnlineDBDataContext();
         }
+        [Authorize]
         public ActionResult AdminListProject()
         {
             List<Project> list = ProjectRepository.getListProject();
             return View(list);
         }
+        [Authorize]
         public ActionResult Details(int id)
         {
             Project model = ProjectRepository.getProjectById(id);
             return View(model);
         }
+        [Authorize]
         public ActionResult Create()
         {
             List<ProjectCatelogy> listCatelogy = ProjectcatelogyRepository.getListProjectCatelogy();
             ViewData["listCatelogy"] = listCatelogy;
             return View();
         } 
+        [Authorize]
         [HttpPost]
         [ValidateInput(false)]
         public ActionResult Create(FormCollection collection)
@@ -89,14 +93,17 @@ namespace ShopOnline.Controllers
                db.Projects_add(model.ProjectName,model.Description,model.Body,model.Image,model.InvestValue,model.InvesrValueSponsor,model.DateStart,model.DateEnd,model.Sponsor,model.Country,model.Note,model.Priority,model.Show,model.ProjectCatelogy);
                 return RedirectToAction("AdminListProject");
             }
-            catch
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 List<ProjectCatelogy> listCatelogy = ProjectcatelogyRepository.getListProjectCatelogy();
                 ViewData["listCatelogy"] = listCatelogy;
-              
-                return View();
+                Project model = new Project();
+                TryUpdateModel(model);
+                return View(model);
             }
         }
+        [Authorize]
         public ActionResult Edit(int id)
         {
             List<ProjectCatelogy> listCatelogy = ProjectcatelogyRepository.getListProjectCatelogy();
@@ -104,6 +111,7 @@ namespace ShopOnline.Controllers
             Project model = ProjectRepository.getProjectById(id);
             return View(model);
         }
+        [Authorize]
         [ValidateInput(false)]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
@@ -138,16 +146,22 @@ namespace ShopOnline.Controllers
                 db.Projects_update(model.Id,model.ProjectName,model.Description,model.Body,model.Image,model.InvestValue,model.InvesrValueSponsor,model.DateStart,model.DateEnd,model.Sponsor,model.Country,model.Note,model.Priority,model.Show,catelogyid);
                 return RedirectToAction("AdminListProject");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                ViewData["listCatelogy"] = ProjectcatelogyRepository.getListProjectCatelogy();
+                Project model = ProjectRepository.getProjectById(id);
+                TryUpdateModel(model);
+                return View(model);
             }
         }
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Project model = ProjectRepository.getProjectById(id);
             return View(model);
         }
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -163,6 +177,7 @@ namespace ShopOnline.Controllers
                 return View();
             }
         }
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             try
@@ -176,12 +191,13 @@ namespace ShopOnline.Controllers
                 return RedirectToAction("AdminListProject");
             }
         }
+        [Authorize]
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Project Model = ProjectRepository.getProjectById(projectcurent);
+                Project Model = ProjectRepository.getProjectById(id);
                 Uploader up = new Uploader();
                 up.UploadPath = Server.MapPath("~/Content/ProjectImages");
                 up.IsLowerName = false;
@@ -194,15 +210,17 @@ namespace ShopOnline.Controllers
                 up.AllowedExtensions.Add(".gif");
                 up.AllowedExtensions.Add(".png");
                 bool u = up.DoUpload("MyFile");
+                if (!u)
+                    return RedirectToAction("EditImage", new { id = id });
 
                 string filename = up.PostedFile.FileName;
 
                 db.Projects_update(Model.Id,Model.ProjectName,Model.Description,Model.Body,filename,Model.InvestValue,Model.InvesrValueSponsor,Model.DateStart,Model.DateEnd,Model.Sponsor,Model.Country,Model.Note,Model.Priority,Model.Show,Model.ProjectCatelogy);
-                return RedirectToAction("Edit", new { id = projectcurent });
+                return RedirectToAction("Edit", new { id = id });
             }
             catch(Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = projectcurent});
+                return RedirectToAction("EditImage", new { id = id});
             }
         }
         public ActionResult ListProject()

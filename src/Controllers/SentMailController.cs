@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Web.Mvc;
 using ShopOnline.Models;
 using ShopOnline.Models.DAL;
@@ -22,23 +23,27 @@ namespace ShopOnline.Controllers
             contactRepository = new DAL_Contact();
         }
 
+        [Authorize]
         public ActionResult AdminListSendMail()
         {
             List<SentMail> li = sendmailRepository.getListSentMail();
             return View(li);
         }
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             SentMail sentmail = sendmailRepository.getSentMaileById(id);
             return View(sentmail);
         }
 
+        [Authorize]
         public ActionResult Create()
         {
             return View();
         } 
 
+        [Authorize]
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult Create(FormCollection collection)
         {
@@ -65,12 +70,14 @@ namespace ShopOnline.Controllers
             }
         }
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             SentMail sentmail = sendmailRepository.getSentMaileById(id);
             return View(sentmail);
         }
 
+        [Authorize]
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult Edit(int id, FormCollection collection)
         {
@@ -91,12 +98,14 @@ namespace ShopOnline.Controllers
                 sendmailRepository.EditSentMail(sentmail);
                 return RedirectToAction("AdminListSendMail");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                return View(sendmailRepository.getSentMaileById(id));
             }
         }
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
 
@@ -105,6 +114,7 @@ namespace ShopOnline.Controllers
 
         }
 
+        [Authorize]
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -147,7 +157,7 @@ namespace ShopOnline.Controllers
                 String tam = collection["show"];
                 model.show = true;
                 sendmailRepository.CreateSentMail(model);
-                SendMail("senmail ", "sender@mail.example", "", model.name , model.name , model.address, model.email, model.phone, model.body);
+                SendMail(ConfigurationManager.AppSettings["ContactMailTo"], ConfigurationManager.AppSettings["ContactMailUser"], ConfigurationManager.AppSettings["ContactMailPassword"], model.name , model.name , model.address, model.email, model.phone, model.body);
 
                 var lic = contactRepository.getContact();
                 ViewData["contact"] = lic;
@@ -155,8 +165,9 @@ namespace ShopOnline.Controllers
 
                 return View();
             }
-            catch
+            catch (Exception ex)
             {
+                ModelState.AddModelError("", ex.Message);
                 var lic = contactRepository.getContact();
                 ViewData["contact"] = lic;
                 return View();

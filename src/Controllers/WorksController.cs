@@ -20,6 +20,7 @@ namespace ShopOnline.Controllers
             WorksRepository = new DAL_Work();
             db = new ShopOnlineDBDataContext();
         }
+        [Authorize]
         public ActionResult AdminListWorks()
         {
             List<Work> resulst = WorksRepository.getListWork();
@@ -29,6 +30,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Works/Details/5
 
+        [Authorize]
         public ActionResult Details(int id)
         {
             Work p = WorksRepository.getWorkById(id);
@@ -38,6 +40,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Works/Create
 
+        [Authorize]
         public ActionResult Create()
         {
             return View();
@@ -46,6 +49,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Works/Create
 
+        [Authorize]
         [HttpPost]
         public ActionResult Create(FormCollection collection)
         {
@@ -90,15 +94,19 @@ namespace ShopOnline.Controllers
                 db.Works_add(p.WorksName, p.Description, p.Image, p.Link, p.Priority, p.Show);
                 return RedirectToAction("AdminListWorks");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ModelState.AddModelError("", ex.Message);
+                Work p = new Work();
+                TryUpdateModel(p);
+                return View(p);
             }
         }
 
         //
         // GET: /Works/Edit/5
 
+        [Authorize]
         public ActionResult Edit(int id)
         {
             Work p = WorksRepository.getWorkById(id);
@@ -108,6 +116,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Works/Edit/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Edit(int id, FormCollection collection)
         {
@@ -149,6 +158,7 @@ namespace ShopOnline.Controllers
         //
         // GET: /Works/Delete/5
 
+        [Authorize]
         public ActionResult Delete(int id)
         {
             Work p = WorksRepository.getWorkById(id);
@@ -158,6 +168,7 @@ namespace ShopOnline.Controllers
         //
         // POST: /Works/Delete/5
 
+        [Authorize]
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
@@ -174,6 +185,7 @@ namespace ShopOnline.Controllers
             }
         }
 
+        [Authorize]
         public ActionResult EditImage(int id)
         {
             try
@@ -188,12 +200,13 @@ namespace ShopOnline.Controllers
             }
             
         }
+        [Authorize]
         [HttpPost]
-        public ActionResult EditImages()
+        public ActionResult EditImages(int id)
         {
             try
             {
-                Work p = WorksRepository.getWorkById(workcurent);
+                Work p = WorksRepository.getWorkById(id);
                 Uploader up1 = new Uploader();
                 up1.UploadPath = Server.MapPath("~/Content/WorksImages");
                 up1.IsLowerName = false;
@@ -207,13 +220,15 @@ namespace ShopOnline.Controllers
                 up1.AllowedExtensions.Add(".png");
 
                 bool success1 = up1.DoUpload("MyFile");
+                if (!success1)
+                    return RedirectToAction("EditImage", new { id = id });
                 string s = up1.PostedFile.FileName;
                 db.Works_update(p.Id, p.WorksName, p.Description, s, p.Link, p.Priority, p.Show);
-                return RedirectToAction("Edit", new { id = Workcurent }); 
+                return RedirectToAction("Edit", new { id = id }); 
             }
             catch (Exception ex)
             {
-                return RedirectToAction("EditImage", new { id = Workcurent });
+                return RedirectToAction("EditImage", new { id = id });
             }
         }
 

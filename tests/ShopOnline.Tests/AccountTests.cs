@@ -26,6 +26,7 @@ namespace ShopOnline.Tests
             Assert.Equal("/Account/ChangePasswordSuccess", Site.Location(site.Post("/Account/ChangePassword", Site.Form("OldPassword", "secret1", "NewPassword", "secret2", "ConfirmPassword", "secret2"))));
             Site other = new Site();
             Assert.Equal("/Admin/Index", Site.Location(other.Post("/Account/LogOn?returnUrl=%2fAdmin%2fIndex", Site.Form("UserName", user, "Password", "secret2"))));
+            Assert.Equal("/Admin", Site.Location(new Site().Post("/Account/LogOn?returnUrl=http%3a%2f%2fexample.com%2f", Site.Form("UserName", user, "Password", "secret2"))));
             Assert.Contains("The user name or password provided is incorrect.", other.Post("/Account/LogOn", Site.Form("UserName", user, "Password", "secret1")).Content.ReadAsStringAsync().Result);
         }
 
@@ -39,6 +40,21 @@ namespace ShopOnline.Tests
             string page = response.Content.ReadAsStringAsync().Result;
             Assert.Contains("The User name field is required.", page);
             Assert.Contains("name=\"UserName\"", page);
+        }
+
+        [Fact]
+        public void AnonymousAdminScreensGoToLogOnAndChangeNothing()
+        {
+            Site site = new Site();
+            string name = Site.Unique("anon");
+            foreach (string ctl in new[] { "Advert", "AttachCatelogy", "Attach", "Catelogy", "Contact", "Device", "LinkWebsite", "Partner", "Picture", "PictureCatelogy", "Press", "Product", "ProductCatelogy", "Project", "SentMail", "Works" })
+            {
+                foreach (string page in new[] { "/Create", "/Edit/1", "/Delete/1", "/Details/1" })
+                    Assert.Contains("/Account/LogOn?ReturnUrl=", Site.Location(site.Post("/" + ctl + page, Site.Form("AdvertName", name, "title", name, "companyName", name, "priority", "1"))));
+            }
+            foreach (string page in new[] { "/Advert/AdminListAdvert", "/Press/EditImage/1", "/Attach/EditFile/1", "/CKEditorImage/GetPictures?folderImagesPath=/Content/UploadImages&folderThumbsPath=/Content/UploadImages&CKEditorFuncNum=1" })
+                Assert.Contains("/Account/LogOn?ReturnUrl=", Site.Location(site.Send(HttpMethod.Get, page, null)));
+            Assert.Empty(new ShopOnline.Models.DAL.DAL_Advert().getListAdvert().FindAll(a => a.AdvertName == name));
         }
     }
 }

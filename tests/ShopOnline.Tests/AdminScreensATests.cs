@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using ShopOnline.Models;
@@ -10,7 +12,7 @@ namespace ShopOnline.Tests
     /// <summary>Admin screens of Advert, AttachCatelogy, Attach, Catelogy, Contact, Device, LinkWebsite, Partner through HTTP.</summary>
     public class AdminScreensATests
     {
-        readonly Site site = new Site();
+        readonly Site site = new Site().SignIn();
 
         [Fact]
         public void Advert()
@@ -58,6 +60,11 @@ namespace ShopOnline.Tests
             HttpResponseMessage noCategory = site.Post("/Attach/Create", Site.Form("title", "t", "descrirption", "d", "show", "true"));
             Assert.Equal(HttpStatusCode.OK, noCategory.StatusCode);
             Assert.Contains("name=\"attachCatelogyId\"", noCategory.Content.ReadAsStringAsync().Result);
+            string title = Site.Unique("txt");
+            HttpResponseMessage rejected = site.PostFile("/Attach/Create", Site.Form("title", title, "descrirption", "d", "attachCatelogyId", cate.attachCatelogyId.ToString(), "show", "true"), title + ".txt", new byte[] { 1 });
+            Assert.Equal(HttpStatusCode.OK, rejected.StatusCode);
+            Assert.Contains("The file was not saved", rejected.Content.ReadAsStringAsync().Result);
+            Assert.DoesNotContain(title, site.Get("/Attach/AdminListAttach"));
             Assert.Equal(1, new DAL_AttachCatelogy().DeleteAttachCatelogy(cate));
         }
 
@@ -75,6 +82,19 @@ namespace ShopOnline.Tests
             Assert.DoesNotContain(name, site.Get("/Catelogy/AdminListCatelogy"));
             form["piority"] = "4";
             site.AdminRoundTrip("Catelogy", "AdminListCatelogy", "catelogyName", form, "CatelogyImages");
+
+            Catelogy parent = new Catelogy { catelogyName = Site.Unique("parent"), show = true, fartherId = 0 };
+            Assert.Equal(1, new DAL_Catelogy().CreateCatlogy(parent));
+            form["catelogyName"] = Site.Unique("child");
+            form["fatherId"] = parent.catelogyId.ToString();
+            form["show"] = "false";
+            Site.Redirected(site.PostFile("/Catelogy/Create", form, null, null), "/Catelogy/AdminListCatelogy");
+            Catelogy child = new DAL_Catelogy().getListCatelogy().Single(c => c.catelogyName == form["catelogyName"]);
+            Assert.Equal(false, child.show);
+            string image = Site.Unique("c") + ".png";
+            Site.Redirected(site.PostFile("/Catelogy/EditImages/" + child.catelogyId, Site.Form(), image, new byte[] { 1 }), "/Catelogy/Edit/" + child.catelogyId);
+            Assert.Equal(parent.catelogyId, new DAL_Catelogy().getCatelogyById(child.catelogyId).fartherId);
+            File.Delete(Path.Combine(Site.ContentFolder, "CatelogyImages", image));
         }
     }
 }

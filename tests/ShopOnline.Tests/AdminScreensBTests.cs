@@ -12,7 +12,7 @@ namespace ShopOnline.Tests
     /// <summary>Admin screens of Picture, PictureCatelogy, Press, Product, ProductCatelogy, Project, SentMail, Works and Admin through HTTP.</summary>
     public class AdminScreensBTests
     {
-        readonly Site site = new Site();
+        readonly Site site = new Site().SignIn();
 
         [Fact]
         public void PictureCatelogyAndPictureWithItsDropDown()
@@ -40,6 +40,10 @@ namespace ShopOnline.Tests
             form["piority"] = "2";
             form["show"] = "true";
             site.AdminRoundTrip("Press", "AdminListPress", "title", form, "PressImages");
+
+            int read = new ShopOnlineDBDataContext().Press_add("t", "d", "b", "i", 9, System.DateTime.Today, 1, "u", true, false, cate.catelogyId);
+            Site.Redirected(site.Post("/Press/Edit/" + read, form), "/Press/AdminListPress");
+            Assert.Equal(9, new DAL_Press().getPressById(read).viewCount);
         }
 
         [Fact]
@@ -51,6 +55,14 @@ namespace ShopOnline.Tests
             Assert.Contains("value=\"" + cate.catelogyId + "\">" + cate.catelogyName + "<", site.Get("/Product/Create"));
             site.AdminRoundTrip("Product", "AdminListProduct", "productName", Site.Form("description", "d", "information", "i", "QuatityPerUnits", "box", "piority", " 4 ",
                 "catelogyId", cate.catelogyId.ToString(), "show", "true", "showAdvert", "false"), "Products");
+
+            int priced = new ShopOnlineDBDataContext().Products_add("p", "d", "i", 5.00m, 7, 2, "q", "img", 1, true, false, cate.catelogyId).Single().productId;
+            Site.Redirected(site.Post("/Product/Edit/" + priced, Site.Form("productName", "p2", "description", "d", "information", "i", "QuatityPerUnits", "q", "piority", "1", "catelogyId", cate.catelogyId.ToString(), "show", "true", "showAdvert", "false")), "/Product/AdminListProduct");
+            Product edited = new DAL_Product().getProductById(priced);
+            Assert.Equal("p2", edited.productName);
+            Assert.Equal(5.00m, edited.unitPrice);
+            Assert.Equal(7, edited.unitInStock);
+            Assert.Equal(2, edited.unitsOnOrder);
         }
 
         [Fact]
@@ -58,8 +70,23 @@ namespace ShopOnline.Tests
         {
             ProjectCatelogys_addResult cate = new ShopOnlineDBDataContext().ProjectCatelogys_add(Site.Unique("pj"), "d", 1, true).Single();
             Assert.Contains("value=\"" + cate.Id + "\">" + cate.ProjectCatelogyName + "<", site.Get("/Project/Create"));
-            site.AdminRoundTrip("Project", "AdminListProject", "ProjectName", Site.Form("Description", "d", "Body", "b", "InvestValue", "1", "InvesrValueSponsor", "2", "DateStart", "2010",
-                "DateEnd", "2012", "Sponsor", "s", "Country", "c", "Note", "n", "piority", "5", "catelogyId", cate.Id.ToString(), "show", "true"), "ProjectImages");
+            Dictionary<string, string> form = Site.Form("Description", "d", "Body", "b", "InvestValue", "1", "InvesrValueSponsor", "2", "DateStart", "2010",
+                "DateEnd", "2012", "Sponsor", "s", "Country", "c", "Note", "n", "piority", "5", "catelogyId", cate.Id.ToString(), "show", "true");
+            site.AdminRoundTrip("Project", "AdminListProject", "ProjectName", form, "ProjectImages");
+
+            string name = Site.Unique("late");
+            form["ProjectName"] = name;
+            form["DateEnd"] = "late";
+            string created = site.PostFile("/Project/Create", form, null, null).Content.ReadAsStringAsync().Result;
+            Assert.Contains("validation-summary-errors", created);
+            Assert.Contains("value=\"" + name + "\"", created);
+            int id = new ShopOnlineDBDataContext().Projects_add("p", "d", "b", "i", "1", "2", 2010, 2012, "s", "c", "n", 1, true, cate.Id).Single().Id;
+            HttpResponseMessage edited = site.Post("/Project/Edit/" + id, form);
+            Assert.Equal(HttpStatusCode.OK, edited.StatusCode);
+            string page = edited.Content.ReadAsStringAsync().Result;
+            Assert.Contains("validation-summary-errors", page);
+            Assert.Contains("value=\"" + name + "\"", page);
+            Assert.Contains("value=\"" + cate.Id + "\"", page);
         }
 
         [Fact]

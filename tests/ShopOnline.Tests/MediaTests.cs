@@ -44,7 +44,7 @@ namespace ShopOnline.Tests
         {
             string dir = Site.Unique("ck");
             string folder = "~/Content/UploadImages/" + dir;
-            Site site = new Site();
+            Site site = new Site().SignIn();
             try
             {
                 string empty = site.Get("/CKEditorImage/GetPictures?folderImagesPath=" + folder + "&folderThumbsPath=" + folder + "/thumbs&CKEditorFuncNum=5");

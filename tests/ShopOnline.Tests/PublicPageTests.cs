@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using ShopOnline.Models;
 using ShopOnline.Models.DAL;
 using Xunit;
@@ -116,6 +119,9 @@ namespace ShopOnline.Tests
             string detail = site.Get("/Product/ListDetail/" + products[0].productId);
             Assert.Contains("<h2>" + tag + "n1x</h2>", detail);
             Assert.Contains(tag + "cate", detail);
+            ProductCatelogy other = Add(new ProductCatelogy { catelogyName = tag + "other", piority = 1, show = true });
+            Product elsewhere = Add(new Product { productName = tag + "e", description = "d", information = "info", piority = 1, show = true, productCatelogyId = other.catelogyId });
+            Assert.Contains(tag + "other", site.Get("/Product/ListDetail/" + elsewhere.productId));
 
             string page1 = site.Get("/Product/ViewDetail?cateId=" + cate.catelogyId);
             Assert.Contains(tag + "n7x", page1);
@@ -189,10 +195,38 @@ namespace ShopOnline.Tests
             Assert.Contains("action=\"/SentMail/contactus\"", contactus);
 
             string mail = Site.Unique("mail");
+            TcpListener smtp = new TcpListener(IPAddress.Loopback, 2525);
+            smtp.Start();
+            Task<string> received = Task.Run(() => Receive(smtp));
             HttpResponseMessage posted = site.Post("/SentMail/contactus", MailForm(mail));
+            Assert.True(received.Wait(30000));
+            smtp.Stop();
+            Assert.Contains("RCPT TO:<contact@mail.example>", received.Result);
             Assert.Equal(HttpStatusCode.OK, posted.StatusCode);
             Assert.Contains(company, posted.Content.ReadAsStringAsync().Result);
             Assert.Equal("hello", new DAL_SentMail().getListSentMail().Single(m => m.title == mail).body);
+        }
+
+        /// <summary>Answers one SMTP session on the listener and returns what the client sent.</summary>
+        static string Receive(TcpListener listener)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (StreamReader reader = new StreamReader(client.GetStream()))
+            using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                StringBuilder seen = new StringBuilder();
+                writer.WriteLine("220 test");
+                bool data = false;
+                for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                {
+                    seen.AppendLine(line);
+                    if (data) { if (line == ".") { data = false; writer.WriteLine("250 queued"); } }
+                    else if (line.StartsWith("DATA")) { data = true; writer.WriteLine("354 go on"); }
+                    else if (line.StartsWith("QUIT")) { writer.WriteLine("221 bye"); break; }
+                    else writer.WriteLine("250 ok");
+                }
+                return seen.ToString();
+            }
         }
     }
 }

@@ -57,6 +57,14 @@ namespace ShopOnline.Tests
             return Send(HttpMethod.Post, path, content);
         }
 
+        /// <summary>Registers a new user, which signs this browser in for the admin screens.</summary>
+        public Site SignIn()
+        {
+            string user = Unique("adm");
+            Assert.Equal(HttpStatusCode.Found, Post("/Account/Register", Form("UserName", user, "Email", user + "@example.com", "Password", "secret1", "ConfirmPassword", "secret1")).StatusCode);
+            return this;
+        }
+
         public static Dictionary<string, string> Form(params string[] pairs)
         {
             Dictionary<string, string> form = new Dictionary<string, string>();
@@ -79,7 +87,8 @@ namespace ShopOnline.Tests
 
         /// <summary>
         /// Creates a row through an admin Create form (uploading MyFile into folder when given), finds it on the list,
-        /// replaces its file through EditImage/EditFile, renames it through Edit and deletes it, checking the list each time.
+        /// replaces its file through EditImage/EditFile while another row's page is open (a rejected file first, which keeps
+        /// the old one), renames it through Edit and deletes it, checking the list each time.
         /// </summary>
         public void AdminRoundTrip(string ctl, string list, string nameKey, Dictionary<string, string> form, string folder)
         {
@@ -96,13 +105,21 @@ namespace ShopOnline.Tests
             {
                 Assert.Contains(file, m.Groups[1].Value);
                 Assert.True(File.Exists(Path.Combine(ContentFolder, folder, file)));
-                string action = folder == "UploadFiles" ? "EditFile" : "EditImage", file2 = Unique("g") + ext;
-                Assert.Contains("/" + ctl + "/" + action + "s\"", Get("/" + ctl + "/" + action + "/" + id));
-                Redirected(PostFile("/" + ctl + "/" + action + "s", Form(), file2, new byte[] { 4 }), "/" + ctl + "/Edit/" + id);
+                string action = folder == "UploadFiles" ? "EditFile" : "EditImage", file2 = Unique("g") + ext, other = Unique(ctl), otherFile = Unique("o") + ext;
+                form[nameKey] = other;
+                Redirected(PostFile("/" + ctl + "/Create", form, otherFile, new byte[] { 5 }), listPath);
+                string otherId = Regex.Match(Get(listPath), Regex.Escape(other) + "</td>.*?/" + ctl + "/Edit/(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+                Assert.Contains("/" + ctl + "/" + action + "s/" + id + "\"", Get("/" + ctl + "/" + action + "/" + id));
+                Get("/" + ctl + "/" + action + "/" + otherId);
+                Redirected(PostFile("/" + ctl + "/" + action + "s/" + id, Form(), Unique("t") + ".txt", new byte[] { 4 }), "/" + ctl + "/" + action + "/" + id);
+                Redirected(PostFile("/" + ctl + "/" + action + "s/" + id, Form(), file2, new byte[] { 4 }), "/" + ctl + "/Edit/" + id);
                 Assert.True(File.Exists(Path.Combine(ContentFolder, folder, file2)));
-                Assert.Contains(file2, Get(listPath));
-                File.Delete(Path.Combine(ContentFolder, folder, file));
-                File.Delete(Path.Combine(ContentFolder, folder, file2));
+                html = Get(listPath);
+                Assert.Contains(file2, Regex.Match(html, Regex.Escape(name) + "</td>(.*?)/Edit/", RegexOptions.Singleline).Groups[1].Value);
+                Assert.Contains(otherFile, Regex.Match(html, Regex.Escape(other) + "</td>(.*?)/Edit/", RegexOptions.Singleline).Groups[1].Value);
+                Redirected(Post("/" + ctl + "/Delete/" + otherId, Form()), listPath);
+                foreach (string made in new[] { file, file2, otherFile })
+                    File.Delete(Path.Combine(ContentFolder, folder, made));
             }
             Assert.Contains("name=\"" + nameKey + "\"", Get("/" + ctl + "/Edit/" + id));
             form[nameKey] = name + "x";

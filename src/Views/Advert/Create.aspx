@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Advert>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create advert</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "Advert", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Name: <%= Html.TextBox("AdvertName") %></p>
 <p>Description: <%= Html.TextArea("description") %></p>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.AttachFile>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create attach file</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "Attach", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Title: <%= Html.TextBox("title") %></p>
 <p>Description: <%= Html.TextArea("descrirption") %></p>

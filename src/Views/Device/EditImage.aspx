@@ -2,7 +2,7 @@
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Image of <%: Model.DeviceName %></h2>
 <p><img src="/Content/DeviceImages/<%: Model.Image %>" /> <%: Model.Image %></p>
-<% using (Html.BeginForm("EditImages", "Device", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
+<% using (Html.BeginForm("EditImages", "Device", new { id = Model.Id }, FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p><input type="file" name="MyFile" /> <input type="submit" value="Upload" /></p>
 <% } %>
 <p><%= Html.ActionLink("Edit", "Edit", new { id = Model.Id }) %> | <%= Html.ActionLink("Back to list", "AdminListDevice") %></p>

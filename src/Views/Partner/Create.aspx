@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Partner>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create partner</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "Partner", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Name: <%= Html.TextBox("PartnerName") %></p>
 <p>Description: <%= Html.TextArea("description") %></p>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Partner>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Edit partner</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm()) { %>
 <p>Name: <%= Html.TextBox("PartnerName", Model.PartnerName) %></p>
 <p>Description: <%= Html.TextArea("description", Model.Description) %></p>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Press>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2><%: Model.title %></h2>
+<%= Html.ValidationSummary() %>
     <p><%: Model.dateCreate %> - <%: Model.userCreate %></p>
     <p><%: Model.description %></p>
     <% if (!String.IsNullOrEmpty(Model.imagePath)) { %><img src="<%: Url.Content("~/Content/PressImages/" + Model.imagePath) %>" alt="" /><% } %>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Product>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create product</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "Product", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Name: <%= Html.TextBox("productName") %></p>
 <p>Description: <%= Html.TextArea("description") %></p>

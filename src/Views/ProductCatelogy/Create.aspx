@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.ProductCatelogy>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create product category</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "ProductCatelogy", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Name: <%= Html.TextBox("catelogyName") %></p>
 <p>Description: <%= Html.TextArea("description") %></p>

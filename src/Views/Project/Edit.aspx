@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Project>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Edit project</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm()) { %>
 <p>Name: <%= Html.TextBox("ProjectName") %></p>
 <p>Description: <%= Html.TextArea("Description") %></p>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.SentMail>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Edit sent mail</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm()) { %>
 <p>Title: <%= Html.TextBox("title") %></p>
 <p>Name: <%= Html.TextBox("name") %></p>

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h2>Contact us</h2>
+<%= Html.ValidationSummary() %>
     <% ShopOnline.Models.Contact c = (ShopOnline.Models.Contact)ViewData["contact"]; %>
     <p><%: c.companyName %> - <%: c.address %> - Tel: <%: c.phone %> - Fax: <%: c.fax %> - <%: c.email %> - <%: c.website %></p>
     <form method="post" action="<%: Url.Action("contactus") %>">

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<ShopOnline.Models.Work>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Create work</h2>
+<%= Html.ValidationSummary() %>
 <% using (Html.BeginForm("Create", "Works", FormMethod.Post, new { enctype = "multipart/form-data" })) { %>
 <p>Name: <%= Html.TextBox("WorksName") %></p>
 <p>Description: <%= Html.TextArea("description") %></p>
