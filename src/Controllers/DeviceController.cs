@@ -22,6 +22,12 @@ namespace ShopOnline.Controllers
             DeviceRepository = new DAL_Device();
             db = new ShopOnlineDBDataContext();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
         [Authorize]
         public ActionResult AdminListDevice()
         {

@@ -158,7 +158,7 @@ namespace ShopOnline.Controllers
             }
             catch (System.Exception exp)
             {
-                return RedirectToAction("AdminListPicture");
+                return RedirectToAction("AdminListProductCatelogy");
             }
         }
 

@@ -233,6 +233,8 @@ namespace ShopOnline.Controllers
         {
             
             ProjectCatelogy cate = ProjectcatelogyRepository.getProjectCatelogyById(cateId);
+            if (cate == null)
+                return HttpNotFound();
             List<Project> list = ProjectRepository.getListPrejectByCateId(cateId);
             ViewData["listProjectByCate"] = list;
             ViewData["projectcate"] = cate.ProjectCatelogyName.ToString();

@@ -20,6 +20,12 @@ namespace ShopOnline.Controllers
             WorksRepository = new DAL_Work();
             db = new ShopOnlineDBDataContext();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
         [Authorize]
         public ActionResult AdminListWorks()
         {

@@ -143,7 +143,8 @@ namespace ShopOnline.Tests
             ShoppingCart userCart = ShoppingCart.getCart(signedIn);
             Assert.Single(userCart.GetCartItems());
             Assert.Equal(3, userCart.GetCount());
-            userCart.AddtoCart(products.getProductById(productA));
+            ShoppingCart.getCart(signedIn).AddtoCart(products.getProductById(productA));
+            userCart = ShoppingCart.getCart(signedIn);
             Assert.Equal(4, userCart.GetCount());
 
             int orderId = db.Orders_add(DateTime.Now, "f", "l", "a", "p", "e", 0m).Single().orderId;
