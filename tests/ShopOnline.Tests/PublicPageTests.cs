@@ -121,7 +121,7 @@ namespace ShopOnline.Tests
             Assert.Contains(tag + "cate", detail);
             ProductCatelogy other = Add(new ProductCatelogy { catelogyName = tag + "other", piority = 1, show = true });
             Product elsewhere = Add(new Product { productName = tag + "e", description = "d", information = "info", piority = 1, show = true, productCatelogyId = other.catelogyId });
-            Assert.Contains(tag + "other", site.Get("/Product/ListDetail/" + elsewhere.productId));
+            Assert.Contains("cateId=" + other.catelogyId + "\">" + tag + "other</a></p>", site.Get("/Product/ListDetail/" + elsewhere.productId));
 
             string page1 = site.Get("/Product/ViewDetail?cateId=" + cate.catelogyId);
             Assert.Contains(tag + "n7x", page1);
