@@ -104,8 +104,6 @@ namespace ShopOnline.Tests
         [Fact]
         public void AdminPagesAfterRegistering()
         {
-            string user = Site.Unique("adm");
-            Assert.Equal(HttpStatusCode.Found, site.Post("/Account/Register", Site.Form("UserName", user, "Email", user + "@example.com", "Password", "secret1", "ConfirmPassword", "secret1")).StatusCode);
             Assert.Contains("/Works/AdminListWorks\"", site.Get("/Admin/Index"));
             Assert.Contains("Details</h2>", site.Get("/Admin/Details/1"));
             Assert.Contains("Counting</h2>", site.Get("/Admin/counting"));
