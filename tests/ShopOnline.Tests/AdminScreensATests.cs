@@ -10,6 +10,7 @@ using Xunit;
 namespace ShopOnline.Tests
 {
     /// <summary>Admin screens of Advert, AttachCatelogy, Attach, Catelogy, Contact, Device, LinkWebsite, Partner through HTTP.</summary>
+    [Collection("Contacts")]
     public class AdminScreensATests
     {
         readonly Site site = new Site().SignIn();

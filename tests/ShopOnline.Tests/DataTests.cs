@@ -11,6 +11,7 @@ using Xunit;
 namespace ShopOnline.Tests
 {
     /// <summary>Through the data layer against PostgreSQL behind the SQL Server stand-in.</summary>
+    [Collection("Contacts")]
     public class DataTests
     {
         class Session : HttpSessionStateBase

@@ -14,6 +14,7 @@ using Xunit;
 namespace ShopOnline.Tests
 {
     /// <summary>The public pages of the site, each read over HTTP after the test created its rows.</summary>
+    [Collection("Contacts")]
     public class PublicPageTests
     {
         /// <summary>Lower on every run, so rows sorted by priority (or date) come first.</summary>
